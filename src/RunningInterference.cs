@@ -1,0 +1,64 @@
+/// <summary>
+/// Loops forever on its thread. Clearing stop plays one burst of interference, up to about 9000
+/// one-millisecond sleeps, and setting stop cuts the burst short.
+/// </summary>
+unsafe internal class RunningInterference : System.IDisposable
+{
+    public Interference* interference;
+    
+    public bool stop;
+
+    private void ReleaseInterference()
+    {
+        if (this.interference != null)
+        {
+            Module1.ihw(this.interference, 1U);
+        }
+    }
+
+    public void running()
+    {
+        Module1.hcn(interference);
+
+        // The thread starts idle until stop is set to false.
+        this.stop = true;
+
+        while (true)
+        {
+            if (this.stop == false)
+            {
+                Module1.hcp(interference);
+
+                for (int i = 0; i < 9000; ++i)
+                {
+                    Module1.Sleep(1u);
+
+                    if (this.stop)
+                    {
+                        break;
+                    }
+                }
+
+                Module1.hcq(interference);
+            }
+            else
+            {
+                Module1.Sleep(1u);
+            }
+        }
+    }
+
+    protected virtual void Dispose(bool disposing)
+    {
+        if (disposing)
+        {
+            ReleaseInterference();
+        }
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        System.GC.SuppressFinalize(this);
+    }
+}
