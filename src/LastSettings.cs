@@ -12,6 +12,99 @@ unsafe internal class LastSettings
     bool lastSettingsIsOpen;
     int nReadLastSettings;
     std.af* stringLastSettings;
+    string nameFile;
+
+    /// <summary>
+    /// Record 0 is the title, then each setting takes a label and a value; the start marker's
+    /// value is record 42 and the end marker's record 46.
+    /// </summary>
+    static readonly string[] labels = { "Длина текста", "Единицы длины", "Скорость", "Повторения", "Пауза между знаками",
+        "Пауза между словами", "Единицы пауз", "Частота", "Громкость", "Форма сигнала", "Положение ползунка", "Нарастание",
+        "Спад", "Короткий ноль", "Без повторов", "Группы по пять", "Случайные символы", "Свой текст", "Текст из файла",
+        "Набор символов", "Начальная комбинация", "Начальная комбинация включена", "Конечная комбинация",
+        "Конечная комбинация включена" };
+
+    /// <summary>
+    /// Reads the settings file, one record a line, when it can be opened.
+    /// </summary>
+    public LastSettings(SettingsSound inputSettingsSound, string inputNameFile)
+    {
+        settingsSound = inputSettingsSound;
+        nameFile = inputNameFile;
+        convertType = new ConvertType();
+
+        nSettings = 1 + 2 * labels.Length;
+        textSettings = NewRecords(nSettings);
+        testComparison = (bool*)Module1.qij((uint)nSettings);
+        convertType.StrToStdStr("Настройки тренажёра азбуки Морзе", textSettings);
+        testComparison[0] = true;
+        for (int c = 0; c < labels.Length; c++)
+        {
+            convertType.StrToStdStr(labels[c], (std.af*)((byte*)textSettings + (2 * c + 1) * 32));
+            testComparison[2 * c + 1] = true;
+            testComparison[2 * c + 2] = false;
+        }
+
+        string[] lines = new string[0];
+        lastSettingsIsOpen = System.IO.File.Exists(nameFile);
+        if (lastSettingsIsOpen)
+        {
+            lines = System.IO.File.ReadAllLines(nameFile);
+        }
+        nReadLastSettings = lines.Length;
+        stringLastSettings = NewRecords(nReadLastSettings);
+        for (int c = 0; c < nReadLastSettings; c++)
+        {
+            convertType.StrToStdStr(lines[c], (std.af*)((byte*)stringLastSettings + c * 32));
+        }
+    }
+
+    /// <summary>
+    /// n empty std::string records.
+    /// </summary>
+    static std.af* NewRecords(int n)
+    {
+        std.af* records = (std.af*)Module1.qij((uint)(n * 32));
+        for (int c = 0; c < n; c++)
+        {
+            *(std.af*)((byte*)records + c * 32) = default;
+        }
+        return records;
+    }
+
+    /// <summary>
+    /// The value of a setting, in the order of labels, as the file holds it.
+    /// </summary>
+    public string GetValue(int setting)
+    {
+        return convertType.StdStrToStr((std.af*)((byte*)stringLastSettings + (2 * setting + 2) * 32));
+    }
+
+    /// <summary>
+    /// Writes the current settings in the layout that is read: the sound settings from
+    /// settingsSound, the rest as the window passes them.
+    /// </summary>
+    public void Write(int typeGraph, int trackBarValue, int volumeRise, int volumeDecline,
+        bool checkShortZero, bool checkRepetitionInText, bool checkDivideTextIntoGroups,
+        bool checkInputLine1, bool checkInputLine2, bool checkInputLine3, string textInputLine1,
+        string markStart, bool checkMarkStart, string markEnd, bool checkMarkEnd)
+    {
+        object[] values = { settingsSound.LengthSound(), settingsSound.TypeLengthSound(), settingsSound.Speed(false),
+            settingsSound.Repetition(), settingsSound.Pause1(), settingsSound.Pause2(), settingsSound.TypePause(),
+            settingsSound.Frequency(), settingsSound.Volume(), typeGraph, trackBarValue, volumeRise, volumeDecline,
+            checkShortZero, checkRepetitionInText, checkDivideTextIntoGroups, checkInputLine1, checkInputLine2, checkInputLine3,
+            textInputLine1, "_" + markStart, checkMarkStart, "_" + markEnd, checkMarkEnd };
+        string[] lines = new string[nSettings];
+        for (int c = 0; c < nSettings; c++)
+        {
+            if (c > 0 && testComparison[c] == false)
+            {
+                convertType.StrToStdStr(System.Convert.ToString(values[c / 2 - 1]), (std.af*)((byte*)textSettings + c * 32));
+            }
+            lines[c] = convertType.StdStrToStr((std.af*)((byte*)textSettings + c * 32));
+        }
+        System.IO.File.WriteAllLines(nameFile, lines);
+    }
 
     public int GetNSettings()
     {

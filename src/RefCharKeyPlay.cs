@@ -32,18 +32,18 @@ unsafe internal class RefCharKeyPlay : System.IDisposable
             {
                 Module1.fyg(char_play_0);
 
-                *(bool*)((int)char_play_0 + 16) = short_zero;
-                *(double*)((int)char_play_0 + 40) = frequency;
-                *(double*)((int)char_play_0 + 48) = volume;
+                *(bool*)((nint)char_play_0 + 16) = short_zero;
+                *(double*)((nint)char_play_0 + 40) = frequency;
+                *(double*)((nint)char_play_0 + 48) = volume;
 
-                *(int*)((int)char_play_0 + 20) = speed;
-                *(int*)((int)char_play_0 + 24) = pause1;
-                *(int*)((int)char_play_0 + 28) = pause2;
+                *(int*)((nint)char_play_0 + 20) = speed;
+                *(int*)((nint)char_play_0 + 24) = pause1;
+                *(int*)((nint)char_play_0 + 28) = pause2;
 
-                *(int*)((int)char_play_0 + 32) = volume_rise;
-                *(int*)((int)char_play_0 + 36) = volume_decline;
+                *(int*)((nint)char_play_0 + 32) = volume_rise;
+                *(int*)((nint)char_play_0 + 36) = volume_decline;
 
-                *(int*)((int)char_play_0 + 80) = (int)graph;
+                *(int**)((nint)char_play_0 + 80) = graph;
 
                 Module1.fyf(char_play_0, char_play);
 

@@ -13,7 +13,7 @@ class SoundPlay
     /// pause1 units, an underscore pause2 units, and any other character its elements. The down
     /// argument is never read.
     /// </summary>
-    private unsafe double AddSymbol(byte* buf, int begin, string symbol, int time, int down, int pause1, int pause2, double volume,
+    internal unsafe double AddSymbol(byte* buf, int begin, string symbol, int time, int down, int pause1, int pause2, double volume,
         double now, double frequency, bool shortZero, int volumeRise, int volumeDecline, int* descriptionSignal)
     {
         double pi = 3.141592653;
@@ -105,7 +105,7 @@ class SoundPlay
     /// Returns the sample index just past the symbol. It uses the same length table as AddSymbol,
     /// so both must stay in step.
     /// </summary>
-    private unsafe int BeginPlus(int begin, string symbol, int time, int pause1, int pause2, bool shortZero)
+    internal unsafe int BeginPlus(int begin, string symbol, int time, int pause1, int pause2, bool shortZero)
     {
         begin += time * convertChar.GetLengthSymbol(symbol, shortZero, pause1, pause2);
         return begin;
@@ -127,6 +127,71 @@ class SoundPlay
     /// boundary.
     /// </summary>
     private unsafe int* timeSymbol;
+
+    /// <summary>
+    /// The buffers are the caller's: buf holds dataSize samples at sampleRate, timeSymbol one int
+    /// for each character that fits in them, plus one.
+    /// </summary>
+    public unsafe SoundPlay(SettingsSound inputSettingsSound, byte* inputBuf, int* inputTimeSymbol, uint inputSampleRate, uint inputDataSize)
+    {
+        settingsSound = inputSettingsSound;
+        buf = inputBuf;
+        timeSymbol = inputTimeSymbol;
+        sampleRate = inputSampleRate;
+        dataSize = inputDataSize;
+
+        convertType = new ConvertType();
+        convertChar = new ConvertChar();
+    }
+
+    /// <summary>
+    /// Plays count 8-bit mono samples at 22050 Hz, wrapped as a WAV, and returns at once with the
+    /// GCHandle of the player, which StopWave takes.
+    /// </summary>
+    public static unsafe nint PlayWave(byte* samples, long count)
+    {
+        // Mono's player starts only once its half-second buffer is full and drops the last part
+        // of a chunk, so one second of the last level follows the samples.
+        int tail = 22050;
+        System.IO.MemoryStream stream = new System.IO.MemoryStream();
+        System.IO.BinaryWriter writer = new System.IO.BinaryWriter(stream);
+        writer.Write(System.Text.Encoding.ASCII.GetBytes("RIFF"));
+        writer.Write((int)(36 + count + tail));
+        writer.Write(System.Text.Encoding.ASCII.GetBytes("WAVEfmt "));
+        writer.Write(16);
+        writer.Write((short)1); // PCM
+        writer.Write((short)1); // mono
+        writer.Write(22050);
+        writer.Write(22050);    // bytes a second
+        writer.Write((short)1);
+        writer.Write((short)8);
+        writer.Write(System.Text.Encoding.ASCII.GetBytes("data"));
+        writer.Write((int)(count + tail));
+        new System.IO.UnmanagedMemoryStream(samples, count).CopyTo(stream);
+        for (int i = 0; i < tail; i++)
+        {
+            stream.WriteByte(samples[count - 1]);
+        }
+        stream.Position = 0;
+
+        System.Media.SoundPlayer player = new System.Media.SoundPlayer(stream);
+        player.Play();
+        return System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(player));
+    }
+
+    /// <summary>
+    /// Stops what PlayWave started and sets its handle to 0; a handle of 0 is left alone.
+    /// </summary>
+    public static void StopWave(ref nint player)
+    {
+        if (player != 0)
+        {
+            System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.FromIntPtr(player);
+            ((System.Media.SoundPlayer)handle.Target).Stop();
+            handle.Free();
+            player = 0;
+        }
+    }
 
     public unsafe string Play(bool checkInputLine1, bool checkInputLine2, bool checkInputLine3,
         System.Drawing.Color backColorInputLine1, System.Drawing.Color backColorInputLine2, System.Drawing.Color backColorInputLine3,

@@ -15,6 +15,21 @@ class SourceTextForSound
     ComboBox comboBoxInputLine1;
     TextBox textBoxInputLine2;
     Label labelLoadText;
+
+    public SourceTextForSound(RadioButton inputRadioButtonInputLine1, RadioButton inputRadioButtonInputLine2, RadioButton inputRadioButtonInputLine3,
+        ComboBox inputComboBoxInputLine1, TextBox inputTextBoxInputLine2, Label inputLabelLoadText)
+    {
+        radioButtonInputLine1 = inputRadioButtonInputLine1;
+        radioButtonInputLine2 = inputRadioButtonInputLine2;
+        radioButtonInputLine3 = inputRadioButtonInputLine3;
+        comboBoxInputLine1 = inputComboBoxInputLine1;
+        textBoxInputLine2 = inputTextBoxInputLine2;
+        labelLoadText = inputLabelLoadText;
+
+        convertChar = new ConvertChar();
+        loadOrSaveText = new LoadOrSaveText();
+    }
+
     /// <summary>
     /// Only the selected input is validated; a field that is not selected is always shown white.
     /// </summary>

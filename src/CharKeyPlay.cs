@@ -1,0 +1,105 @@
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Native settings and playback state of key play. RefCharKeyPlay writes the settings at their
+/// byte offsets before each string; player and soundPlay are GCHandles (gcroot), 0 when unset.
+/// </summary>
+[StructLayout(LayoutKind.Explicit, Size = 88)]
+unsafe internal struct CharKeyPlay
+{
+    [FieldOffset(0)] public nint player;
+    [FieldOffset(8)] public nint soundPlay;
+    [FieldOffset(16)] public bool shortZero;
+    [FieldOffset(20)] public int speed;
+    [FieldOffset(24)] public int pause1;
+    [FieldOffset(28)] public int pause2;
+    [FieldOffset(32)] public int volumeRise;
+    [FieldOffset(36)] public int volumeDecline;
+    [FieldOffset(40)] public double frequency;
+    [FieldOffset(48)] public double volume;
+    [FieldOffset(56)] public ConvertChar convertChar;
+    [FieldOffset(80)] public int* graph;
+}
+
+internal partial class Module1
+{
+    /// <summary>
+    /// Sets key play up: nothing plays yet, and a SoundPlay builds the samples.
+    /// </summary>
+    internal static unsafe void fyc(CharKeyPlay* self)
+    {
+        self->player = 0;
+        self->soundPlay = GCHandle.ToIntPtr(GCHandle.Alloc(new SoundPlay(null, null, null, 22050, 0)));
+    }
+
+    /// <summary>
+    /// Stops what the previous string is still playing.
+    /// </summary>
+    internal static unsafe void fyg(CharKeyPlay* self)
+    {
+        SoundPlay.StopWave(ref self->player);
+    }
+
+    /// <summary>
+    /// Sounds the text's symbols, a pause1 gap between two, with the settings in the struct and
+    /// its tone shape; a time unit is 81695/speed samples at 22050 a second.
+    /// </summary>
+    internal static unsafe void fyf(CharKeyPlay* self, string text)
+    {
+        SoundPlay soundPlay = (SoundPlay)GCHandle.FromIntPtr(self->soundPlay).Target;
+        int time = 81695 / self->speed;
+
+        string symbols = "";
+        int units = 0;
+        for (int i = 0; i < text.Length; i++)
+        {
+            int length = gje(&self->convertChar, text.Substring(i, 1), self->shortZero, 0, 0);
+            if (length > 0)
+            {
+                symbols += text.Substring(i, 1);
+                // The symbol, the gap before the next one and the gap AddSymbol holds after it.
+                units += length + self->pause1 + 1;
+            }
+        }
+        if (symbols.Length == 0)
+        {
+            return;
+        }
+
+        byte* samples = (byte*)qij((uint)(units * time));
+        double now = 0;
+        int begin = 0;
+        for (int i = 0; i < symbols.Length; i++)
+        {
+            if (i > 0)
+            {
+                now = soundPlay.AddSymbol(samples, begin, " ", time, 0, self->pause1, self->pause2, self->volume, now,
+                    self->frequency, self->shortZero, self->volumeRise, self->volumeDecline, self->graph);
+                begin = soundPlay.BeginPlus(begin, " ", time, self->pause1, self->pause2, self->shortZero);
+            }
+            now = soundPlay.AddSymbol(samples, begin, symbols.Substring(i, 1), time, 0, self->pause1, self->pause2, self->volume, now,
+                self->frequency, self->shortZero, self->volumeRise, self->volumeDecline, self->graph);
+            begin = soundPlay.BeginPlus(begin, symbols.Substring(i, 1), time, self->pause1, self->pause2, self->shortZero);
+        }
+
+        self->player = SoundPlay.PlayWave(samples, begin);
+        fej(samples);
+    }
+
+    /// <summary>
+    /// Releases key play; flag 1 frees the struct too.
+    /// </summary>
+    internal static unsafe void iho(CharKeyPlay* self, uint flags)
+    {
+        fyg(self);
+        if (self->soundPlay != 0)
+        {
+            GCHandle.FromIntPtr(self->soundPlay).Free();
+            self->soundPlay = 0;
+        }
+        if ((flags & 1) != 0)
+        {
+            fej(self);
+        }
+    }
+}

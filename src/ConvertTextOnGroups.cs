@@ -1,0 +1,6 @@
+unsafe internal class ConvertTextOnGroups
+{
+    public ConvertTextOnGroups()
+    {
+    }
+}

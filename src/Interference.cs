@@ -1,0 +1,58 @@
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Native noise for the interference: its samples and the GCHandle (gcroot) of what plays them.
+/// </summary>
+[StructLayout(LayoutKind.Sequential)]
+unsafe internal struct Interference
+{
+    public nint player;
+    public byte* noise;
+    public int count;
+}
+
+internal partial class Module1
+{
+    /// <summary>
+    /// Sets the interference up: about 9 seconds of random 8-bit noise around the 130 midline.
+    /// </summary>
+    internal static unsafe void hcn(Interference* self)
+    {
+        self->player = 0;
+        self->count = 9 * 22050;
+        self->noise = (byte*)qij((uint)self->count);
+        for (int i = 0; i < self->count; i++)
+        {
+            self->noise[i] = (byte)(10 + rand() % 241);
+        }
+    }
+
+    /// <summary>
+    /// Starts playing the noise.
+    /// </summary>
+    internal static unsafe void hcp(Interference* self)
+    {
+        self->player = SoundPlay.PlayWave(self->noise, self->count);
+    }
+
+    /// <summary>
+    /// Stops the noise.
+    /// </summary>
+    internal static unsafe void hcq(Interference* self)
+    {
+        SoundPlay.StopWave(ref self->player);
+    }
+
+    /// <summary>
+    /// Releases the interference; flag 1 frees the struct too.
+    /// </summary>
+    internal static unsafe void ihw(Interference* self, uint flags)
+    {
+        hcq(self);
+        fej(self->noise);
+        if ((flags & 1) != 0)
+        {
+            fej(self);
+        }
+    }
+}
