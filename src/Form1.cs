@@ -230,7 +230,9 @@ unsafe internal partial class Form1 : Form
             radioButtonInputLine1.Checked, radioButtonInputLine2.Checked, radioButtonInputLine3.Checked, comboBoxInputLine1.Text,
             textBoxMarkStart.Text, checkBoxMarkStart.Checked, textBoxMarkEnd.Text, checkBoxMarkEnd.Checked);
         SoundPlay.StopWave(ref player);
+        // The loop leaves its burst, and stops it, before the noise is released.
         runningInterference.stop = true;
+        Module1.Sleep(10);
         runningInterference.Dispose();
         refCharKeyPlay.Dispose();
     }

@@ -77,16 +77,28 @@ public unsafe class WindowTests
     [Fact]
     public void KeyPlaySamplesOfOneSymbolSpanWhatGjeSays()
     {
-        int* descriptionSignal = stackalloc int[629];
+        int* descriptionSignal = (int*)Module1.qij(629 * 4);
         new FormationSingleOscillation().DescriptionSignalSin(descriptionSignal);
         RefCharKeyPlay refCharKeyPlay = new RefCharKeyPlay();
         refCharKeyPlay.char_play_0 = (CharKeyPlay*)Module1.qij((uint)sizeof(CharKeyPlay));
         *refCharKeyPlay.char_play_0 = default;
-        Module1.fyc(refCharKeyPlay.char_play_0);
-        *refCharKeyPlay.char_play_0 = new CharKeyPlay { soundPlay = refCharKeyPlay.char_play_0->soundPlay, speed = 100, pause1 = 3, pause2 = 7,
-            volumeRise = 10, volumeDecline = 10, frequency = 800, volume = 100, graph = descriptionSignal };
+        refCharKeyPlay.char_play = "";
+        // As the window starts it: the loop never returns.
+        new System.Threading.Thread(refCharKeyPlay.running) { IsBackground = true }.Start();
+        refCharKeyPlay.speed = 100;
+        refCharKeyPlay.pause1 = 3;
+        refCharKeyPlay.pause2 = 7;
+        refCharKeyPlay.volume_rise = 10;
+        refCharKeyPlay.volume_decline = 10;
+        refCharKeyPlay.frequency = 800;
+        refCharKeyPlay.volume = 100;
+        refCharKeyPlay.graph = descriptionSignal;
+        refCharKeyPlay.char_play = new ConvertChar().GetSymbol('?');
+        for (int wait = 0; wait < 500 && refCharKeyPlay.char_play != ""; wait++)
+        {
+            System.Threading.Thread.Sleep(10);
+        }
 
-        Module1.fyf(refCharKeyPlay.char_play_0, "?");
         System.Media.SoundPlayer player = (System.Media.SoundPlayer)GCHandle.FromIntPtr(refCharKeyPlay.char_play_0->player).Target;
         byte[] wave = ((MemoryStream)player.Stream).ToArray();
         // The WAV's data chunk is the samples and then one second of their last level.
