@@ -97,11 +97,9 @@ unsafe internal class LastSettings
         string[] lines = new string[nSettings];
         for (int c = 0; c < nSettings; c++)
         {
-            if (c > 0 && testComparison[c] == false)
-            {
-                convertType.StrToStdStr(System.Convert.ToString(values[c / 2 - 1]), (std.af*)((byte*)textSettings + c * 32));
-            }
-            lines[c] = convertType.StdStrToStr((std.af*)((byte*)textSettings + c * 32));
+            // The title and the labels are the records that a read file is compared with.
+            lines[c] = testComparison[c] ? convertType.StdStrToStr((std.af*)((byte*)textSettings + c * 32))
+                : System.Convert.ToString(values[c / 2 - 1]);
         }
         System.IO.File.WriteAllLines(nameFile, lines);
     }
