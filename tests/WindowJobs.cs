@@ -5,6 +5,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
+// Mono's Windows Forms is single-threaded: the test classes run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>
 /// The controls and buffers that the window joins to its classes, and a way through the messages
 /// that Play shows.
