@@ -56,7 +56,8 @@ internal partial class Module1
             int length = gje(&self->convertChar, text.Substring(i, 1), self->shortZero, 0, 0);
             if (length > 0)
             {
-                symbols += text.Substring(i, 1);
+                // A space, a pause1 gap, stands between two symbols.
+                symbols += (symbols.Length > 0 ? " " : "") + text.Substring(i, 1);
                 // The symbol, the gap before the next one and the gap AddSymbol holds after it.
                 units += length + self->pause1 + 1;
             }
@@ -71,12 +72,6 @@ internal partial class Module1
         int begin = 0;
         for (int i = 0; i < symbols.Length; i++)
         {
-            if (i > 0)
-            {
-                now = soundPlay.AddSymbol(samples, begin, " ", time, 0, self->pause1, self->pause2, self->volume, now,
-                    self->frequency, self->shortZero, self->volumeRise, self->volumeDecline, self->graph);
-                begin = soundPlay.BeginPlus(begin, " ", time, self->pause1, self->pause2, self->shortZero);
-            }
             now = soundPlay.AddSymbol(samples, begin, symbols.Substring(i, 1), time, 0, self->pause1, self->pause2, self->volume, now,
                 self->frequency, self->shortZero, self->volumeRise, self->volumeDecline, self->graph);
             begin = soundPlay.BeginPlus(begin, symbols.Substring(i, 1), time, self->pause1, self->pause2, self->shortZero);
