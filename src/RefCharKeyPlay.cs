@@ -1,5 +1,6 @@
 /// <summary>
-/// The worker loop spins without sleeping. Each non-empty string is played once and then cleared.
+/// The worker loop spins without sleeping. Each non-empty string is taken and cleared, then played
+/// once, so a string assigned while it plays is played next.
 /// </summary>
 unsafe internal class RefCharKeyPlay : System.IDisposable
 {
@@ -45,9 +46,7 @@ unsafe internal class RefCharKeyPlay : System.IDisposable
 
                 *(int**)((nint)char_play_0 + 80) = graph;
 
-                Module1.fyf(char_play_0, char_play);
-
-                char_play = "";
+                Module1.fyf(char_play_0, System.Threading.Interlocked.Exchange(ref char_play, ""));
             }
         }
     }

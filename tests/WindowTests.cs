@@ -74,6 +74,16 @@ public unsafe class WindowTests
         Assert.InRange(signal[157], 248, 250);
     }
 
+    /// <summary>
+    /// The WAV that key play sounds once its loop has taken the string.
+    /// </summary>
+    static byte[] Played(RefCharKeyPlay refCharKeyPlay)
+    {
+        System.Threading.SpinWait.SpinUntil(() => refCharKeyPlay.char_play == "" && refCharKeyPlay.char_play_0->player != 0, 5000);
+        System.Media.SoundPlayer player = (System.Media.SoundPlayer)GCHandle.FromIntPtr(refCharKeyPlay.char_play_0->player).Target;
+        return ((MemoryStream)player.Stream).ToArray();
+    }
+
     [Fact]
     public void KeyPlaySamplesOfOneSymbolSpanWhatGjeSays()
     {
@@ -94,16 +104,18 @@ public unsafe class WindowTests
         refCharKeyPlay.volume = 100;
         refCharKeyPlay.graph = descriptionSignal;
         refCharKeyPlay.char_play = new ConvertChar().GetSymbol('?');
-        for (int wait = 0; wait < 500 && refCharKeyPlay.char_play != ""; wait++)
-        {
-            System.Threading.Thread.Sleep(10);
-        }
-
-        System.Media.SoundPlayer player = (System.Media.SoundPlayer)GCHandle.FromIntPtr(refCharKeyPlay.char_play_0->player).Target;
-        byte[] wave = ((MemoryStream)player.Stream).ToArray();
+        byte[] wave = Played(refCharKeyPlay);
         // The WAV's data chunk is the samples and then one second of their last level.
         Assert.Equal(15 * 816 + 22050, System.BitConverter.ToInt32(wave, 40));
         Assert.NotEqual(130, wave.Skip(44).Take(816).Max());
+
+        // A key typed while the string before it is being sounded plays next.
+        refCharKeyPlay.speed = 10;
+        refCharKeyPlay.char_play = "00000000000000000000";
+        System.Threading.SpinWait.SpinUntil(() => refCharKeyPlay.char_play_0->player == 0, 5000);
+        refCharKeyPlay.speed = 100;
+        refCharKeyPlay.char_play = "Т";
+        Assert.Equal(3 * 816 + 22050, System.BitConverter.ToInt32(Played(refCharKeyPlay), 40));
 
         refCharKeyPlay.Dispose();
     }
