@@ -41,9 +41,7 @@ unsafe internal partial class Form1 : Form
         pictureBoxVolume.Image = new Bitmap(pictureBoxVolume.Width, pictureBoxVolume.Height);
 
         descriptionSignal = (int*)Module1.qij(629 * sizeof(int));
-        // Play reads buf[begin - 1] at begin 0, so one byte before the samples holds the midline.
-        buf = (byte*)Module1.qij(dataSize + 1) + 1;
-        buf[-1] = 130;
+        buf = (byte*)Module1.qij(dataSize);
         // A character takes at least one time unit, 81695 / Speed(true) samples.
         timeSymbol = (int*)Module1.qij((dataSize / (81695u / (5u * (uint)numericUpDownSpeed.Maximum)) + 1) * sizeof(int));
         textInputLine3 = "";

@@ -24,16 +24,16 @@ class SoundPlay
             for (int j = begin; j < begin + time * pause1; j++)
             {
                 // Silence repeats the last written sample instead of writing a fixed value, so the
-                // level does not jump. This reads buf[begin - 1], so begin must be at least 1
-                // here.
-                buf[j] = buf[begin - 1];
+                // level does not jump. At begin 0 there is no sample yet, and the 130 midline is
+                // written.
+                buf[j] = begin > 0 ? buf[begin - 1] : (byte)130;
             }
         }
         else if (symbol=="_")
         {
             for (int j = begin; j < begin + time * pause2; j++)
             {
-                buf[j] = buf[begin - 1];
+                buf[j] = begin > 0 ? buf[begin - 1] : (byte)130;
             }
         }
         else
@@ -340,9 +340,10 @@ class SoundPlay
             startPause = markStart.Replace(' ', '_');
             for (int i1 = 0; i1 < startPause.Length; i1++)
             {
-                // The extra time keeps room for the trailing gap that AddSymbol writes after the
-                // last element. The uint cast makes a negative index count as overflow too.
-                int outLimit = BeginPlus(begin, startPause.Substring(i1, 1), time, pause1, pause2, checkShortZero) + time;
+                // The pause1 gap after the symbol also covers the trailing gap that AddSymbol
+                // writes after the last element. The uint cast makes a negative index count as
+                // overflow too.
+                int outLimit = BeginPlus(begin, startPause.Substring(i1, 1), time, pause1, pause2, checkShortZero) + time * pause1;
                 if ((uint)outLimit >= dataSize) //limits
                 {
                     MessageBox.Show("Введенные вами данные будут проигрываться более, чем 30 минут!!!" + "\n" +
@@ -354,8 +355,7 @@ class SoundPlay
                 // Characters outside the table get no sound and no pause.
                 if (convertChar.GetLengthSymbol(startPause.Substring(i1, 1), true, 1, 1) > 0)
                 {
-                    // buf[begin - 1] is read at begin 0, which is below the start of the buffer.
-                    now = AddSymbol(buf, begin, startPause.Substring(i1, 1), time, buf[begin - 1], pause1, pause2, volume, now,
+                    now = AddSymbol(buf, begin, startPause.Substring(i1, 1), time, 0, pause1, pause2, volume, now,
                         frequency, checkShortZero, volumeRise, volumeDecline, descriptionSignal);
 
                     begin=BeginPlus(begin, startPause.Substring(i1, 1), time, pause1, pause2, checkShortZero);
@@ -389,7 +389,9 @@ class SoundPlay
                     }
                 }
             }
-            int outLimit = BeginPlus(begin, symbol, time, pause1, pause2, checkShortZero) + time;
+            // Every copy, the pause1 gaps between them and the trailing gap after the last one
+            // must fit.
+            int outLimit = begin + repetition * (BeginPlus(0, symbol, time, pause1, pause2, checkShortZero) + time * pause1) - time * pause1 + time;
             if ((uint)outLimit >= dataSize) //limits
             {
                 errorTimeIsUp = true;
@@ -451,7 +453,7 @@ class SoundPlay
             endPause = markEnd.Replace(' ', '_');
             for (int i1 = 0; i1 < endPause.Length; i1++)
             {
-                int outLimit = BeginPlus(begin, endPause.Substring(i1, 1), time, pause1, pause2, checkShortZero) + time;
+                int outLimit = BeginPlus(begin, endPause.Substring(i1, 1), time, pause1, pause2, checkShortZero) + time * pause1;
                 if ((uint)outLimit >= dataSize) //limits
                 {
                     errorTimeIsUp = true;

@@ -35,8 +35,10 @@ public unsafe class PlayTests
     {
         using (Window window = new Window())
         {
-            Assert.Equal("Е Т А", window.Play(2, "Е Т\r\nА%"));
-            Assert.Equal(Units("Е_Т_А", 3) * window.Time, window.soundPlay.SetLengthSoundInSampleRate());
+            Assert.Equal(" Е Т А", window.Play(2, " Е Т\r\nА%"));
+            Assert.Equal(Units("_Е_Т_А", 3) * window.Time, window.soundPlay.SetLengthSoundInSampleRate());
+            // A leading gap holds the midline: there is no sample before it.
+            Assert.Equal(130, window.buf[0]);
         }
     }
 
@@ -113,6 +115,15 @@ public unsafe class PlayTests
             window.lengthSound.Value = 1;
             Assert.Equal(1, Window.CountMessages(() => played = window.Play(1, "Е", markStart: "00000")));
             Assert.Equal("", played);
+            // The first copy fits, its nine repetitions do not.
+            window.repetition.Value = 10;
+            Assert.Equal(1, Window.CountMessages(() => played = window.Play(1, "Т")));
+            Assert.Equal("", played);
+            // The last dash of the end marker fits, the pause1 gap after it does not.
+            window.repetition.Value = 1;
+            Assert.Equal(1, Window.CountMessages(() => played = window.Play(1, "Е", markEnd: "ТТТТ")));
+            Assert.Equal("", played);
+            Assert.True(window.GuardKept);
         }
     }
 }

@@ -22,12 +22,18 @@ internal unsafe class Window : IDisposable
     public int* timeSymbol;
     public int* descriptionSignal;
     public SoundPlay soundPlay;
+    /// <summary>
+    /// Bytes past dataSize, kept at 0x55, that Play must not write.
+    /// </summary>
+    const uint Guard = 65536;
+    uint dataSize;
 
     public Window(uint dataSize = 30 * 60 * 22050)
     {
         settingsSound = new SettingsSound(lengthSound, speed, repetition, pause1, pause2, frequency, volume, typeLengthSound, typePause);
-        buf = (byte*)Module1.qij(dataSize + 1) + 1;
-        buf[-1] = 130;
+        this.dataSize = dataSize;
+        buf = (byte*)Module1.qij(dataSize + Guard);
+        for (uint i = 0; i < Guard; i++) buf[dataSize + i] = 0x55;
         timeSymbol = (int*)Module1.qij((dataSize / 50 + 1) * 4);
         descriptionSignal = (int*)Module1.qij(629 * 4);
         new FormationSingleOscillation().DescriptionSignalSin(descriptionSignal);
@@ -37,6 +43,8 @@ internal unsafe class Window : IDisposable
     static NumericUpDown Number(int value) => new NumericUpDown { Maximum = 100000, Value = value };
 
     public int Time => 81695 / settingsSound.Speed(true);
+
+    public bool GuardKept => Enumerable.Range(0, (int)Guard).All(i => buf[dataSize + i] == 0x55);
 
     public string Play(int source, string text, bool repetitionBan = false, bool groups = false, string markStart = null, string markEnd = null, bool red = false)
     {
@@ -68,7 +76,7 @@ internal unsafe class Window : IDisposable
 
     public void Dispose()
     {
-        Module1.fej(buf - 1);
+        Module1.fej(buf);
         Module1.fej(timeSymbol);
         Module1.fej(descriptionSignal);
     }
