@@ -27,7 +27,7 @@ internal class TextFilter
         {
             // A single-character substring is checked against the allowed set. Characters outside
             // the set, including spaces, are dropped.
-            if (possibleSymbols.IndexOf(text.Substring(c, 1)) >= 0)
+            if (possibleSymbols.IndexOf(text.Substring(c, 1), System.StringComparison.Ordinal) >= 0)
             {
                 result += text.Substring(c, 1);
             }
@@ -44,7 +44,7 @@ internal class TextFilter
 
         for (int c = 0; c < text.Length; c++)
         {
-            if (digits.IndexOf(text.Substring(c, 1)) < 0)
+            if (digits.IndexOf(text.Substring(c, 1), System.StringComparison.Ordinal) < 0)
             {
                 result += text.Substring(c, 1);
             }
@@ -61,7 +61,7 @@ internal class TextFilter
 
         for (int c = 0; c < text.Length ; c++)
         {
-            if (capitalLetters.IndexOf(text.Substring(c, 1)) < 0)
+            if (capitalLetters.IndexOf(text.Substring(c, 1), System.StringComparison.Ordinal) < 0)
             {
                 result += text.Substring(c, 1);
             }
@@ -78,7 +78,7 @@ internal class TextFilter
 
         for (int c = 0; c < text.Length; c++)
         {
-            if (specialChars.IndexOf(text.Substring(c, 1)) < 0)
+            if (specialChars.IndexOf(text.Substring(c, 1), System.StringComparison.Ordinal) < 0)
             {
                 result += text.Substring(c, 1);
             }
