@@ -16,7 +16,7 @@ unsafe internal class DrawingGraphics
     private void DrawingCoordinateAxis(Graphics graphics1, int x0, int y0)
     {
         // Clears the plot area, a 628 by 202 band centred on the axis.
-        graphics1.FillRectangle(new SolidBrush(Color.White), x0 + 1, y0 - 101, 628, 202);
+        graphics1.FillRectangle(Brushes.White, x0 + 1, y0 - 101, 628, 202);
 
         // Dashed vertical gridlines are drawn every 157 pixels, one per quarter period.
         for (int cx = 157; cx <= 628; cx += 157)
@@ -68,6 +68,7 @@ unsafe internal class DrawingGraphics
             graphics1.DrawLine(penGraph, x0 + c - 2, (int)(y0 - (*(descriptionSignal + c - 2) - 130) / 1.2), x0 + c, (int)(y0 - (*(descriptionSignal + c) - 130) / 1.2));
         }
 
+        graphics1.Dispose();
         return imageFile;
     }
 
@@ -88,6 +89,7 @@ unsafe internal class DrawingGraphics
             graphics1.DrawLine(penGraph, x0 + c - 2, (int)(y0 - (*(descriptionSignal + c - 2) - 130) / 1.2), x0 + c, (int)(y0 - (*(descriptionSignal + c) - 130) / 1.2));
         }
 
+        graphics1.Dispose();
         return imageFile;
     }
 
@@ -108,6 +110,7 @@ unsafe internal class DrawingGraphics
             graphics1.DrawLine(penGraph, x0 + c - 2, (int)(y0 - (*(descriptionSignal + c - 2) - 130) / 1.2), x0 + c, (int)(y0 - (*(descriptionSignal + c) - 130) / 1.2));
         }
 
+        graphics1.Dispose();
         return imageFile;
     }
 
@@ -128,6 +131,7 @@ unsafe internal class DrawingGraphics
             graphics1.DrawLine(penGraph, x0 + c - 2, (int)(y0 - (*(descriptionSignal + c - 2) - 130) / 1.2), x0 + c, (int)(y0 - (*(descriptionSignal + c) - 130) / 1.2));
         }
 
+        graphics1.Dispose();
         return imageFile;
     }
 
@@ -186,7 +190,7 @@ unsafe internal class DrawingGraphics
         x0 = 10;
         y0 = 120;        
 
-        graphics1.FillRectangle(new SolidBrush(Color.White), x0 + 1, y0 - 101, 628, 102);
+        graphics1.FillRectangle(Brushes.White, x0 + 1, y0 - 101, 628, 102);
 
         for (int cx = 157; cx <= 628; cx += 157)
         {
@@ -220,6 +224,7 @@ unsafe internal class DrawingGraphics
         if(volumeDecline != 0 )
             graphics1.DrawLine(penGraph, (int)(x0 + 6.28 * (100 - volumeDecline)), y0 - 100, x0 + 628, y0);
 
+        graphics1.Dispose();
         return imageFile;
     }
 }
