@@ -1,6 +1,6 @@
 /// <summary>
-/// Loops forever on its thread. Clearing stop plays one burst of interference, up to about 9000
-/// one-millisecond sleeps, and setting stop cuts the burst short.
+/// Loops forever on its thread. While stop is clear, bursts of interference play one after
+/// another, each up to about 9000 one-millisecond sleeps, and setting stop cuts the burst short.
 /// </summary>
 unsafe internal class RunningInterference : System.IDisposable
 {
