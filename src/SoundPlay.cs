@@ -19,21 +19,21 @@ class SoundPlay
         double pi = 3.141592653;
         double by;
         by = pi * (0.090703 * frequency / 1000);
+        // Silence repeats the last written sample instead of writing a fixed value, so the level
+        // does not jump. At begin 0 there is no sample yet, and the 130 midline is written.
+        byte last = begin > 0 ? buf[begin - 1] : (byte)130;
         if (symbol == " ")
         {
             for (int j = begin; j < begin + time * pause1; j++)
             {
-                // Silence repeats the last written sample instead of writing a fixed value, so the
-                // level does not jump. At begin 0 there is no sample yet, and the 130 midline is
-                // written.
-                buf[j] = begin > 0 ? buf[begin - 1] : (byte)130;
+                buf[j] = last;
             }
         }
         else if (symbol=="_")
         {
             for (int j = begin; j < begin + time * pause2; j++)
             {
-                buf[j] = begin > 0 ? buf[begin - 1] : (byte)130;
+                buf[j] = last;
             }
         }
         else
