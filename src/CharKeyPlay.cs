@@ -53,7 +53,7 @@ internal partial class Module1
         int units = 0;
         for (int i = 0; i < text.Length; i++)
         {
-            int length = gje(&self->convertChar, text.Substring(i, 1), self->shortZero, 0, 0);
+            int length = GetLengthSymbol(&self->convertChar, text.Substring(i, 1), self->shortZero, 0, 0);
             if (length > 0)
             {
                 // A space, a pause1 gap, stands between two symbols.

@@ -1,5 +1,6 @@
 /// <summary>
-/// The native character table: gjd, gje and gjf in Module1 take a pointer to it.
+/// The native character table: GetSymbol, GetLengthSymbol and GetLengthTIGs in Module1 take a
+/// pointer to it.
 /// </summary>
 unsafe internal struct ConvertChar
 {
@@ -10,7 +11,7 @@ unsafe internal struct ConvertChar
     {
         fixed (ConvertChar* self = &this)
         {
-            return Module1.gjd(self, key);
+            return Module1.GetSymbol(self, key);
         }
     }
 
@@ -22,7 +23,7 @@ unsafe internal struct ConvertChar
     {
         fixed (ConvertChar* self = &this)
         {
-            return Module1.gje(self, symbol, shortZero, pause1, pause2);
+            return Module1.GetLengthSymbol(self, symbol, shortZero, pause1, pause2);
         }
     }
 
@@ -33,7 +34,7 @@ unsafe internal struct ConvertChar
     {
         fixed (ConvertChar* self = &this)
         {
-            return Module1.gjf(self, symbol, shortZero);
+            return Module1.GetLengthTIGs(self, symbol, shortZero);
         }
     }
 }

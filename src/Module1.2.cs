@@ -9,7 +9,7 @@ internal partial class Module1
     /// for it. If the symbol matches no branch, the buffer is returned exactly as qij produced it,
     /// so its contents are only defined for the symbols listed here.
     /// </summary>
-    internal static unsafe int* gjf(ConvertChar* self, string symbol, [MarshalAs(UnmanagedType.U1)] bool shortZero)
+    internal static unsafe int* GetLengthTIGs(ConvertChar* self, string symbol, [MarshalAs(UnmanagedType.U1)] bool shortZero)
     {
         bool enabled = true;
         // Thirty-two bytes gives eight int slots. The longest pattern written here uses six

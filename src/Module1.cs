@@ -8,7 +8,7 @@ internal partial class Module1
     /// example, 48 gives "0", 65 gives "A" and 1077 gives Cyrillic "е". Upper and lower case have
     /// separate codes, so 1045 gives "Е" and 1077 gives "е".
     /// </summary>
-    unsafe internal static string gjd(ConvertChar* c, int key)
+    unsafe internal static string GetSymbol(ConvertChar* c, int key)
     {
         // An unsupported key falls through every branch and leaves this empty string. Callers must
         // treat "" as "no character" rather than as a symbol.
@@ -442,22 +442,22 @@ internal partial class Module1
         else
             if (key == 64)
             returnValue = "@";
-        // The result is always either empty or exactly one character long. gje relies on this,
-        // because it compares whole strings.
+        // The result is always either empty or exactly one character long. GetLengthSymbol relies
+        // on this, because it compares whole strings.
         return returnValue;
     }
 
     /// <summary>
-    /// Returns the pulse duration for one character produced by gjd. Digits, letters and
+    /// Returns the pulse duration for one character produced by GetSymbol. Digits, letters and
     /// punctuation get fixed odd values from 1 to 19. A space returns pause1 and an underscore
     /// returns pause2, passed through unchanged. shortZero chooses between two lengths for "0". The
     /// bool is marshalled as a single byte (U1), which matters for callers that cross a native
     /// boundary.
     /// </summary>
-    unsafe internal static int gje(ConvertChar* c, string symbol, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool shortZero, int pause1, int pause2)
+    unsafe internal static int GetLengthSymbol(ConvertChar* c, string symbol, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool shortZero, int pause1, int pause2)
     {
         // Any string not listed, including "", strings longer than one character, and characters
-        // gjd never produces, returns 0. Callers should not treat 0 as a valid pulse length.
+        // GetSymbol never produces, returns 0. Callers should not treat 0 as a valid pulse length.
         int returnValue = 0;
         // Digit durations are symmetric around 5. Pairs equally far from 5 share a value: 1 and 9
         // give 17, 2 and 8 give 15, down to 5, which gives 9. Each step away from 5 adds 2.
@@ -640,8 +640,8 @@ internal partial class Module1
         // (101) are different strings, so each must be listed on its own even when the two share a
         // duration. Most Cyrillic letters share a branch with one Latin letter and its capital,
         // for example "в" with "w" and "Ж" with "v". Ю, Я, Ч, Ш, Э and Ъ have no Latin partner.
-        // When adding a character, add it to both gjd and this method, or gje will return 0 for
-        // it. pause1 and pause2 are not checked, so zero or negative values pass straight through
+        // When adding a character, add it to both GetSymbol and this method, or GetLengthSymbol
+        // will return 0 for it. pause1 and pause2 are not checked, so zero or negative values pass straight through
         // to the caller.
         return returnValue;
     }

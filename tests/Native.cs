@@ -8,7 +8,7 @@ using Xunit;
 public unsafe class NativeTests
 {
     /// <summary>
-    /// Every one-character symbol that gjd gives for the codes 0 to 1199.
+    /// Every one-character symbol that GetSymbol gives for the codes 0 to 1199.
     /// </summary>
     static string[] Symbols()
     {
