@@ -1,8 +1,8 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Native settings and playback state of key play. RefCharKeyPlay writes the settings at their
-/// byte offsets before each string; player and soundPlay are GCHandles (gcroot), 0 when unset.
+/// Native settings and playback state of key play. RefCharKeyPlay writes the settings before
+/// each string; player and soundPlay are GCHandles (gcroot), 0 when unset.
 /// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 88)]
 unsafe internal struct CharKeyPlay
@@ -26,7 +26,7 @@ internal partial class Module1
     /// <summary>
     /// Sets key play up: nothing plays yet, and a SoundPlay builds the samples.
     /// </summary>
-    internal static unsafe void fyc(CharKeyPlay* self)
+    internal static unsafe void Init(CharKeyPlay* self)
     {
         self->player = 0;
         self->soundPlay = GCHandle.ToIntPtr(GCHandle.Alloc(new SoundPlay(null, null, null, 22050, 0)));
@@ -35,7 +35,7 @@ internal partial class Module1
     /// <summary>
     /// Stops what the previous string is still playing.
     /// </summary>
-    internal static unsafe void fyg(CharKeyPlay* self)
+    internal static unsafe void Stop(CharKeyPlay* self)
     {
         SoundPlay.StopWave(ref self->player);
     }
@@ -44,7 +44,7 @@ internal partial class Module1
     /// Sounds the text's symbols, a pause1 gap between two, with the settings in the struct and
     /// its tone shape; a time unit is 81695/speed samples at 22050 a second.
     /// </summary>
-    internal static unsafe void fyf(CharKeyPlay* self, string text)
+    internal static unsafe void Play(CharKeyPlay* self, string text)
     {
         SoundPlay soundPlay = (SoundPlay)GCHandle.FromIntPtr(self->soundPlay).Target;
         int time = 81695 / self->speed;
@@ -84,9 +84,9 @@ internal partial class Module1
     /// <summary>
     /// Releases key play; flag 1 frees the struct too.
     /// </summary>
-    internal static unsafe void iho(CharKeyPlay* self, uint flags)
+    internal static unsafe void Release(CharKeyPlay* self, uint flags)
     {
-        fyg(self);
+        Stop(self);
         if (self->soundPlay != 0)
         {
             GCHandle.FromIntPtr(self->soundPlay).Free();

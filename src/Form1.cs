@@ -73,8 +73,8 @@ unsafe internal partial class Form1 : Form
         RedrawVolume();
 
         refCharKeyPlay = new RefCharKeyPlay();
-        refCharKeyPlay.char_play_0 = (CharKeyPlay*)Module1.qij((uint)sizeof(CharKeyPlay));
-        *refCharKeyPlay.char_play_0 = default;
+        refCharKeyPlay.char_key_play = (CharKeyPlay*)Module1.qij((uint)sizeof(CharKeyPlay));
+        *refCharKeyPlay.char_key_play = default;
         refCharKeyPlay.char_play = "";
         StartBackground(refCharKeyPlay.running);
 

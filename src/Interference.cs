@@ -16,7 +16,7 @@ internal partial class Module1
     /// <summary>
     /// Sets the interference up: about 9 seconds of random 8-bit noise around the 130 midline.
     /// </summary>
-    internal static unsafe void hcn(Interference* self)
+    internal static unsafe void Init(Interference* self)
     {
         self->player = 0;
         self->count = 9 * 22050;
@@ -30,7 +30,7 @@ internal partial class Module1
     /// <summary>
     /// Starts playing the noise.
     /// </summary>
-    internal static unsafe void hcp(Interference* self)
+    internal static unsafe void Play(Interference* self)
     {
         self->player = SoundPlay.PlayWave(self->noise, self->count);
     }
@@ -38,7 +38,7 @@ internal partial class Module1
     /// <summary>
     /// Stops the noise.
     /// </summary>
-    internal static unsafe void hcq(Interference* self)
+    internal static unsafe void Stop(Interference* self)
     {
         SoundPlay.StopWave(ref self->player);
     }
@@ -46,9 +46,9 @@ internal partial class Module1
     /// <summary>
     /// Releases the interference; flag 1 frees the struct too.
     /// </summary>
-    internal static unsafe void ihw(Interference* self, uint flags)
+    internal static unsafe void Release(Interference* self, uint flags)
     {
-        hcq(self);
+        Stop(self);
         fej(self->noise);
         if ((flags & 1) != 0)
         {

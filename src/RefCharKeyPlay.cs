@@ -4,7 +4,7 @@
 /// </summary>
 unsafe internal class RefCharKeyPlay : System.IDisposable
 {
-    public CharKeyPlay* char_play_0;
+    public CharKeyPlay* char_key_play;
 
     public string char_play;
     public bool stop, short_zero;
@@ -14,39 +14,39 @@ unsafe internal class RefCharKeyPlay : System.IDisposable
 
     private void ReleaseCharKeyPlay()
     {
-        if (this.char_play_0 != null)
+        if (this.char_key_play != null)
         {
-            Module1.iho(this.char_play_0, 1U);
+            Module1.Release(this.char_key_play, 1U);
         }
     }
 
     public void running()
     {
-        Module1.fyc(char_play_0);
+        Module1.Init(char_key_play);
 
         stop = true;
         while (true)
         {
-            // Settings are written into the native object at fixed byte offsets just before each
-            // playback, so changes apply from the next string onward.
+            // Settings are written into the native object just before each playback, so changes
+            // apply from the next string onward.
             if (char_play != "")
             {
-                Module1.fyg(char_play_0);
+                Module1.Stop(char_key_play);
 
-                *(bool*)((nint)char_play_0 + 16) = short_zero;
-                *(double*)((nint)char_play_0 + 40) = frequency;
-                *(double*)((nint)char_play_0 + 48) = volume;
+                char_key_play->shortZero = short_zero;
+                char_key_play->frequency = frequency;
+                char_key_play->volume = volume;
 
-                *(int*)((nint)char_play_0 + 20) = speed;
-                *(int*)((nint)char_play_0 + 24) = pause1;
-                *(int*)((nint)char_play_0 + 28) = pause2;
+                char_key_play->speed = speed;
+                char_key_play->pause1 = pause1;
+                char_key_play->pause2 = pause2;
 
-                *(int*)((nint)char_play_0 + 32) = volume_rise;
-                *(int*)((nint)char_play_0 + 36) = volume_decline;
+                char_key_play->volumeRise = volume_rise;
+                char_key_play->volumeDecline = volume_decline;
 
-                *(int**)((nint)char_play_0 + 80) = graph;
+                char_key_play->graph = graph;
 
-                Module1.fyf(char_play_0, System.Threading.Interlocked.Exchange(ref char_play, ""));
+                Module1.Play(char_key_play, System.Threading.Interlocked.Exchange(ref char_play, ""));
             }
         }
     }

@@ -12,13 +12,13 @@ unsafe internal class RunningInterference : System.IDisposable
     {
         if (this.interference != null)
         {
-            Module1.ihw(this.interference, 1U);
+            Module1.Release(this.interference, 1U);
         }
     }
 
     public void running()
     {
-        Module1.hcn(interference);
+        Module1.Init(interference);
 
         // The thread starts idle until stop is set to false.
         this.stop = true;
@@ -27,7 +27,7 @@ unsafe internal class RunningInterference : System.IDisposable
         {
             if (this.stop == false)
             {
-                Module1.hcp(interference);
+                Module1.Play(interference);
 
                 for (int i = 0; i < 9000; ++i)
                 {
@@ -39,7 +39,7 @@ unsafe internal class RunningInterference : System.IDisposable
                     }
                 }
 
-                Module1.hcq(interference);
+                Module1.Stop(interference);
             }
             else
             {

@@ -79,8 +79,8 @@ public unsafe class WindowTests
     /// </summary>
     static byte[] Played(RefCharKeyPlay refCharKeyPlay)
     {
-        System.Threading.SpinWait.SpinUntil(() => refCharKeyPlay.char_play == "" && refCharKeyPlay.char_play_0->player != 0, 5000);
-        System.Media.SoundPlayer player = (System.Media.SoundPlayer)GCHandle.FromIntPtr(refCharKeyPlay.char_play_0->player).Target;
+        System.Threading.SpinWait.SpinUntil(() => refCharKeyPlay.char_play == "" && refCharKeyPlay.char_key_play->player != 0, 5000);
+        System.Media.SoundPlayer player = (System.Media.SoundPlayer)GCHandle.FromIntPtr(refCharKeyPlay.char_key_play->player).Target;
         return ((MemoryStream)player.Stream).ToArray();
     }
 
@@ -90,8 +90,8 @@ public unsafe class WindowTests
         int* descriptionSignal = (int*)Module1.qij(629 * 4);
         new FormationSingleOscillation().DescriptionSignalSin(descriptionSignal);
         RefCharKeyPlay refCharKeyPlay = new RefCharKeyPlay();
-        refCharKeyPlay.char_play_0 = (CharKeyPlay*)Module1.qij((uint)sizeof(CharKeyPlay));
-        *refCharKeyPlay.char_play_0 = default;
+        refCharKeyPlay.char_key_play = (CharKeyPlay*)Module1.qij((uint)sizeof(CharKeyPlay));
+        *refCharKeyPlay.char_key_play = default;
         refCharKeyPlay.char_play = "";
         // As the window starts it: the loop never returns.
         new System.Threading.Thread(refCharKeyPlay.running) { IsBackground = true }.Start();
@@ -112,7 +112,7 @@ public unsafe class WindowTests
         // A key typed while the string before it is being sounded plays next.
         refCharKeyPlay.speed = 10;
         refCharKeyPlay.char_play = "00000000000000000000";
-        System.Threading.SpinWait.SpinUntil(() => refCharKeyPlay.char_play_0->player == 0, 5000);
+        System.Threading.SpinWait.SpinUntil(() => refCharKeyPlay.char_key_play->player == 0, 5000);
         refCharKeyPlay.speed = 100;
         refCharKeyPlay.char_play = "Т";
         Assert.Equal(3 * 816 + 22050, System.BitConverter.ToInt32(Played(refCharKeyPlay), 40));
@@ -125,7 +125,7 @@ public unsafe class WindowTests
     {
         RunningInterference runningInterference = new RunningInterference();
         runningInterference.interference = (Interference*)Module1.qij((uint)sizeof(Interference));
-        Module1.hcn(runningInterference.interference);
+        Module1.Init(runningInterference.interference);
         Interference interference = *runningInterference.interference;
 
         Assert.Equal(9 * 22050, interference.count);
