@@ -67,7 +67,7 @@ internal partial class Module1
             return;
         }
 
-        byte* samples = (byte*)qij((uint)(units * time));
+        byte* samples = (byte*)@new((uint)(units * time));
         double now = 0;
         int begin = 0;
         for (int i = 0; i < symbols.Length; i++)
@@ -78,7 +78,7 @@ internal partial class Module1
         }
 
         self->player = SoundPlay.PlayWave(samples, begin);
-        fej(samples);
+        delete(samples);
     }
 
     /// <summary>
@@ -94,7 +94,7 @@ internal partial class Module1
         }
         if ((flags & 1) != 0)
         {
-            fej(self);
+            delete(self);
         }
     }
 }

@@ -40,10 +40,10 @@ unsafe internal partial class Form1 : Form
         pictureBoxGraph.Image = new Bitmap(pictureBoxGraph.Width, pictureBoxGraph.Height);
         pictureBoxVolume.Image = new Bitmap(pictureBoxVolume.Width, pictureBoxVolume.Height);
 
-        descriptionSignal = (int*)Module1.qij(629 * sizeof(int));
-        buf = (byte*)Module1.qij(dataSize);
+        descriptionSignal = (int*)Module1.@new(629 * sizeof(int));
+        buf = (byte*)Module1.@new(dataSize);
         // A character takes at least one time unit, 81695 / Speed(true) samples.
-        timeSymbol = (int*)Module1.qij((dataSize / (81695u / (5u * (uint)numericUpDownSpeed.Maximum)) + 1) * sizeof(int));
+        timeSymbol = (int*)Module1.@new((dataSize / (81695u / (5u * (uint)numericUpDownSpeed.Maximum)) + 1) * sizeof(int));
         textInputLine3 = "";
 
         convertType = new ConvertType();
@@ -73,13 +73,13 @@ unsafe internal partial class Form1 : Form
         RedrawVolume();
 
         refCharKeyPlay = new RefCharKeyPlay();
-        refCharKeyPlay.char_key_play = (CharKeyPlay*)Module1.qij((uint)sizeof(CharKeyPlay));
+        refCharKeyPlay.char_key_play = (CharKeyPlay*)Module1.@new((uint)sizeof(CharKeyPlay));
         *refCharKeyPlay.char_key_play = default;
         refCharKeyPlay.char_play = "";
         StartBackground(refCharKeyPlay.running);
 
         runningInterference = new RunningInterference();
-        runningInterference.interference = (Interference*)Module1.qij((uint)sizeof(Interference));
+        runningInterference.interference = (Interference*)Module1.@new((uint)sizeof(Interference));
         *runningInterference.interference = default;
         StartBackground(runningInterference.running);
     }

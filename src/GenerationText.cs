@@ -12,7 +12,7 @@ unsafe internal class GenerationText
         string text = null;
 
         // Reseeds every call, so two calls within one clock tick yield the same text.
-        Module1.srand((uint)Module1.hcb(0));
+        Module1.srand((uint)Module1.time(0));
 
         text = "";
 

@@ -20,7 +20,7 @@ internal partial class Module1
     {
         self->player = 0;
         self->count = 9 * 22050;
-        self->noise = (byte*)qij((uint)self->count);
+        self->noise = (byte*)@new((uint)self->count);
         for (int i = 0; i < self->count; i++)
         {
             self->noise[i] = (byte)(10 + rand() % 241);
@@ -49,10 +49,10 @@ internal partial class Module1
     internal static unsafe void Release(Interference* self, uint flags)
     {
         Stop(self);
-        fej(self->noise);
+        delete(self->noise);
         if ((flags & 1) != 0)
         {
-            fej(self);
+            delete(self);
         }
     }
 }

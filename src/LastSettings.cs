@@ -35,7 +35,7 @@ unsafe internal class LastSettings
 
         nSettings = 1 + 2 * labels.Length;
         textSettings = NewRecords(nSettings);
-        testComparison = (bool*)Module1.qij((uint)nSettings);
+        testComparison = (bool*)Module1.@new((uint)nSettings);
         convertType.StrToStdStr("Настройки тренажёра азбуки Морзе", textSettings);
         testComparison[0] = true;
         for (int c = 0; c < labels.Length; c++)
@@ -64,7 +64,7 @@ unsafe internal class LastSettings
     /// </summary>
     static std.af* NewRecords(int n)
     {
-        std.af* records = (std.af*)Module1.qij((uint)(n * 32));
+        std.af* records = (std.af*)Module1.@new((uint)(n * 32));
         for (int c = 0; c < n; c++)
         {
             *(std.af*)((byte*)records + c * 32) = default;

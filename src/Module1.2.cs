@@ -6,7 +6,7 @@ internal partial class Module1
     /// <summary>
     /// Fills a fresh 32-byte buffer of eight ints with the element sequence for one symbol: 1 marks
     /// a dot, 3 a dash, and 0 ends the sequence. The caller receives the buffer and is responsible
-    /// for it. If the symbol matches no branch, the buffer is returned exactly as qij produced it,
+    /// for it. If the symbol matches no branch, the buffer is returned exactly as @new produced it,
     /// so its contents are only defined for the symbols listed here.
     /// </summary>
     internal static unsafe int* GetLengthTIGs(ConvertChar* self, string symbol, [MarshalAs(UnmanagedType.U1)] bool shortZero)
@@ -15,7 +15,7 @@ internal partial class Module1
         // Thirty-two bytes gives eight int slots. The longest pattern written here uses six
         // elements, so at least two trailing slots are always available for zero terminators on
         // the branches that clear up to the last slot.
-        int* codes = (int*)qij(checked((uint)32));
+        int* codes = (int*)@new(32);
         // The full form of zero is five dashes, 3 3 3 3 3. It is written only when shortZero is
         // false; the branch below covers the true case, so exactly one of the two runs for "0".
         if (!shortZero && symbol == "0")
@@ -896,9 +896,9 @@ internal partial class Module1
 
     /// <summary>
     /// Debug-tagged free. The tag, file and line are dropped and the pointer is released through
-    /// the plain fej overload.
+    /// the plain delete overload.
     /// </summary>
-    internal static unsafe void fej(void* _Ptr, std._DebugHeapTag_t* tag, sbyte* file, int line) => fej(_Ptr);
+    internal static unsafe void delete(void* _Ptr, std._DebugHeapTag_t* tag, sbyte* file, int line) => delete(_Ptr);
 
     /// <summary>
     /// Stores lot() as the locale's implementation pointer, then calls feh on the facet from log().

@@ -28,7 +28,7 @@ internal partial class Module1
     /// <summary>
     /// time: seconds since 1 January 1970, UTC. The argument is the null pointer that callers pass.
     /// </summary>
-    internal static long hcb(int timer)
+    internal static long time(int timer)
     {
         return DateTimeOffset.UtcNow.ToUnixTimeSeconds();
     }
@@ -46,17 +46,17 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// operator new: native bytes that stay where they are until fej releases them.
+    /// operator new: native bytes that stay where they are until delete releases them.
     /// </summary>
-    internal static unsafe void* qij(uint size)
+    internal static unsafe void* @new(uint size)
     {
         return (void*)Marshal.AllocHGlobal((IntPtr)(size == 0 ? 1 : size));
     }
 
     /// <summary>
-    /// operator delete: releases what qij allocated; a null pointer is ignored.
+    /// operator delete: releases what @new allocated; a null pointer is ignored.
     /// </summary>
-    internal static unsafe void fej(void* ptr)
+    internal static unsafe void delete(void* ptr)
     {
         if (ptr != null)
         {
@@ -69,7 +69,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* @new(uint size, std._DebugHeapTag_t* tag, sbyte* file, int line)
     {
-        return qij(size);
+        return @new(size);
     }
 
     /// <summary>

@@ -88,7 +88,7 @@ internal partial class Module1
     {
         if (runtimeBlock == null)
         {
-            byte* block = (byte*)qij(72);
+            byte* block = (byte*)@new(72);
             for (int i = 0; i < 72; i++)
             {
                 block[i] = 0;
@@ -139,9 +139,9 @@ internal partial class Module1
         {
             if (self->capacity >= 16)
             {
-                fej(self->ptr);
+                delete(self->ptr);
             }
-            self->ptr = (sbyte*)qij((uint)length + 1);
+            self->ptr = (sbyte*)@new((uint)length + 1);
             self->capacity = length;
         }
         memmove(gmp(self), text, (uint)length);

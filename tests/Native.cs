@@ -32,7 +32,7 @@ public unsafe class NativeTests
                     sum += elements[i];
                     count++;
                 }
-                Module1.fej(elements);
+                Module1.delete(elements);
                 Assert.Equal(sum + count - 1, convertChar.GetLengthSymbol(symbol, shortZero, 0, 0));
             }
         }

@@ -32,10 +32,10 @@ internal unsafe class Window : IDisposable
     {
         settingsSound = new SettingsSound(lengthSound, speed, repetition, pause1, pause2, frequency, volume, typeLengthSound, typePause);
         this.dataSize = dataSize;
-        buf = (byte*)Module1.qij(dataSize + Guard);
+        buf = (byte*)Module1.@new(dataSize + Guard);
         for (uint i = 0; i < Guard; i++) buf[dataSize + i] = 0x55;
-        timeSymbol = (int*)Module1.qij((dataSize / 50 + 1) * 4);
-        descriptionSignal = (int*)Module1.qij(629 * 4);
+        timeSymbol = (int*)Module1.@new((dataSize / 50 + 1) * 4);
+        descriptionSignal = (int*)Module1.@new(629 * 4);
         new FormationSingleOscillation().DescriptionSignalSin(descriptionSignal);
         soundPlay = new SoundPlay(settingsSound, buf, timeSymbol, 22050, dataSize);
     }
@@ -76,8 +76,8 @@ internal unsafe class Window : IDisposable
 
     public void Dispose()
     {
-        Module1.fej(buf);
-        Module1.fej(timeSymbol);
-        Module1.fej(descriptionSignal);
+        Module1.delete(buf);
+        Module1.delete(timeSymbol);
+        Module1.delete(descriptionSignal);
     }
 }

@@ -87,10 +87,10 @@ public unsafe class WindowTests
     [Fact]
     public void KeyPlaySamplesOfOneSymbolSpanWhatGjeSays()
     {
-        int* descriptionSignal = (int*)Module1.qij(629 * 4);
+        int* descriptionSignal = (int*)Module1.@new(629 * 4);
         new FormationSingleOscillation().DescriptionSignalSin(descriptionSignal);
         RefCharKeyPlay refCharKeyPlay = new RefCharKeyPlay();
-        refCharKeyPlay.char_key_play = (CharKeyPlay*)Module1.qij((uint)sizeof(CharKeyPlay));
+        refCharKeyPlay.char_key_play = (CharKeyPlay*)Module1.@new((uint)sizeof(CharKeyPlay));
         *refCharKeyPlay.char_key_play = default;
         refCharKeyPlay.char_play = "";
         // As the window starts it: the loop never returns.
@@ -124,7 +124,7 @@ public unsafe class WindowTests
     public void InterferenceNoiseVariesAroundTheMidlineForNineSeconds()
     {
         RunningInterference runningInterference = new RunningInterference();
-        runningInterference.interference = (Interference*)Module1.qij((uint)sizeof(Interference));
+        runningInterference.interference = (Interference*)Module1.@new((uint)sizeof(Interference));
         Module1.Init(runningInterference.interference);
         Interference interference = *runningInterference.interference;
 
