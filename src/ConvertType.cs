@@ -20,12 +20,12 @@ unsafe internal class ConvertType
     /// <summary>
     /// A native std::string record, its bytes read as UTF-8.
     /// </summary>
-    public string StdStrToStr(std.af* text)
+    public string StdStrToStr(std.basic_string* text)
     {
-        return new string(Module1.glq(text), 0, (int)Module1.glr(text), System.Text.Encoding.UTF8);
+        return new string(Module1.c_str(text), 0, (int)Module1.size(text), System.Text.Encoding.UTF8);
     }
 
-    public void StrToStdStr(string text, std.af* result)
+    public void StrToStdStr(string text, std.basic_string* result)
     {
         byte[] bytes = System.Text.Encoding.UTF8.GetBytes(text);
         fixed (byte* b = bytes)

@@ -7,11 +7,11 @@ unsafe internal class LastSettings
     SettingsSound settingsSound;
 
     int nSettings;
-    std.af* textSettings;
+    std.basic_string* textSettings;
     bool* testComparison;
     bool lastSettingsIsOpen;
     int nReadLastSettings;
-    std.af* stringLastSettings;
+    std.basic_string* stringLastSettings;
     string nameFile;
 
     /// <summary>
@@ -40,7 +40,7 @@ unsafe internal class LastSettings
         testComparison[0] = true;
         for (int c = 0; c < labels.Length; c++)
         {
-            convertType.StrToStdStr(labels[c], (std.af*)((byte*)textSettings + (2 * c + 1) * 32));
+            convertType.StrToStdStr(labels[c], textSettings + 2 * c + 1);
             testComparison[2 * c + 1] = true;
             testComparison[2 * c + 2] = false;
         }
@@ -55,19 +55,19 @@ unsafe internal class LastSettings
         stringLastSettings = NewRecords(nReadLastSettings);
         for (int c = 0; c < nReadLastSettings; c++)
         {
-            convertType.StrToStdStr(lines[c], (std.af*)((byte*)stringLastSettings + c * 32));
+            convertType.StrToStdStr(lines[c], stringLastSettings + c);
         }
     }
 
     /// <summary>
     /// n empty std::string records.
     /// </summary>
-    static std.af* NewRecords(int n)
+    static std.basic_string* NewRecords(int n)
     {
-        std.af* records = (std.af*)Module1.@new((uint)(n * 32));
+        std.basic_string* records = (std.basic_string*)Module1.@new((uint)(n * sizeof(std.basic_string)));
         for (int c = 0; c < n; c++)
         {
-            *(std.af*)((byte*)records + c * 32) = default;
+            records[c] = default;
         }
         return records;
     }
@@ -77,7 +77,7 @@ unsafe internal class LastSettings
     /// </summary>
     public string GetValue(int setting)
     {
-        return convertType.StdStrToStr((std.af*)((byte*)stringLastSettings + (2 * setting + 2) * 32));
+        return convertType.StdStrToStr(stringLastSettings + 2 * setting + 2);
     }
 
     /// <summary>
@@ -98,7 +98,7 @@ unsafe internal class LastSettings
         for (int c = 0; c < nSettings; c++)
         {
             // The title and the labels are the records that a read file is compared with.
-            lines[c] = testComparison[c] ? convertType.StdStrToStr((std.af*)((byte*)textSettings + c * 32))
+            lines[c] = testComparison[c] ? convertType.StdStrToStr(textSettings + c)
                 : System.Convert.ToString(values[c / 2 - 1]);
         }
         System.IO.File.WriteAllLines(nameFile, lines);
@@ -109,7 +109,7 @@ unsafe internal class LastSettings
         return nSettings;
     }
 
-    public std.af* GetTextSettings()
+    public std.basic_string* GetTextSettings()
     {
         return textSettings;
     }
@@ -124,7 +124,7 @@ unsafe internal class LastSettings
         return lastSettingsIsOpen;
     }
 
-    public std.af* GetStringLastSettings()
+    public std.basic_string* GetStringLastSettings()
     {
         return stringLastSettings;
     }
@@ -138,8 +138,8 @@ unsafe internal class LastSettings
     {
         for (int c = 0; c < nSettings; c++)
         {
-            // A mismatch fails only for entries whose comparison flag byte equals 1.
-            if (*(byte*)(testComparison + c) == 1 && Module1.hic((std.af*)((byte*)textSettings + c * 32), (std.af*)((byte*)stringLastSettings + c * 32)))
+            // A mismatch fails only for the entries flagged for comparison.
+            if (testComparison[c] && Module1.op_Inequality(textSettings + c, stringLastSettings + c))
             {
                 return false;
             }
@@ -152,11 +152,11 @@ unsafe internal class LastSettings
     {
         // Records 42 and 46 must begin with '_'. These are start and end markers, so the array
         // must hold at least 47 records.
-        if (*Module1.heg((std.af*)((byte*)stringLastSettings + 42 * 32), 0) != '_')
+        if (*Module1.CharAt(stringLastSettings + 42, 0) != '_')
         {
             return false;
         }
-        else if (*Module1.heg((std.af*)((byte*)stringLastSettings + 46 * 32), 0) != '_')
+        else if (*Module1.CharAt(stringLastSettings + 46, 0) != '_')
         {
             return false;
         }

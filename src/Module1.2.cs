@@ -1030,16 +1030,16 @@ internal partial class Module1
         fia((std.ch*)(checked((nint)self + 80)));
     }
 
-    internal static unsafe sbyte* glq(std.af* self)
+    internal static unsafe sbyte* c_str(std.basic_string* self)
     {
-        sbyte* result = gmp(self);
+        sbyte* result = _Myptr(self);
         return result;
     }
 
     /// <summary>
     /// Returns the int at offset 20, read as unsigned.
     /// </summary>
-    internal static unsafe uint glr(std.af* self)
+    internal static unsafe uint size(std.basic_string* self)
     {
         uint result = (uint)(*unchecked((int*)(checked((nint)self + 20))));
         return result;

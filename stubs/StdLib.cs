@@ -1,5 +1,5 @@
 // Stand-in for the parts of the C++ standard library that the C++/CLI program was linked with:
-// std::string (af), the stream state (ios_base, basic_ios), the locale and its facets, error
+// std::string (basic_string), the stream state (ios_base, basic_ios), the locale and its facets, error
 // codes, the runtime's locks, and the vc_attributes enums. Each type keeps the layout that
 // Module1 reads at fixed offsets (32-bit pointers, so an address kept in an int is an offset into
 // this runtime's own block, runtimeBlock), and each member does the work of what it replaces.
@@ -24,7 +24,7 @@ namespace std
     /// else a pointer to it; the length is at 20 and the capacity at 24. All zeros is "".
     /// </summary>
     [StructLayout(LayoutKind.Explicit, Size = 32)]
-    internal unsafe struct af
+    internal unsafe struct basic_string
     {
         [FieldOffset(4)] public fixed sbyte buf[16];
         [FieldOffset(4)] public sbyte* ptr;
@@ -93,8 +93,8 @@ internal partial class Module1
             {
                 block[i] = 0;
             }
-            ((std.af*)(block + 32))->buf[0] = (sbyte)'C';
-            ((std.af*)(block + 32))->size = 1;
+            ((std.basic_string*)(block + 32))->buf[0] = (sbyte)'C';
+            ((std.basic_string*)(block + 32))->size = 1;
             runtimeBlock = block;
         }
         return runtimeBlock;
@@ -103,13 +103,13 @@ internal partial class Module1
     /// <summary>
     /// operator!= of two std::strings.
     /// </summary>
-    internal static unsafe bool hic(std.af* left, std.af* right)
+    internal static unsafe bool op_Inequality(std.basic_string* left, std.basic_string* right)
     {
         if (left->size != right->size)
         {
             return true;
         }
-        sbyte* a = gmp(left), b = gmp(right);
+        sbyte* a = _Myptr(left), b = _Myptr(right);
         for (int i = 0; i < left->size; i++)
         {
             if (a[i] != b[i])
@@ -123,17 +123,17 @@ internal partial class Module1
     /// <summary>
     /// operator[] of a std::string.
     /// </summary>
-    internal static unsafe sbyte* heg(std.af* self, int position) => gmp(self) + position;
+    internal static unsafe sbyte* CharAt(std.basic_string* self, int position) => _Myptr(self) + position;
 
     /// <summary>
-    /// c_str: the text, ended by a zero.
+    /// _Myptr: the text, ended by a zero.
     /// </summary>
-    internal static unsafe sbyte* gmp(std.af* self) => self->capacity < 16 ? self->buf : self->ptr;
+    internal static unsafe sbyte* _Myptr(std.basic_string* self) => self->capacity < 16 ? self->buf : self->ptr;
 
     /// <summary>
     /// assign: copies length bytes of text into the string, growing it where they do not fit.
     /// </summary>
-    internal static unsafe void AssignStdString(std.af* self, sbyte* text, int length)
+    internal static unsafe void AssignStdString(std.basic_string* self, sbyte* text, int length)
     {
         if (length >= 16 && length > self->capacity)
         {
@@ -144,8 +144,8 @@ internal partial class Module1
             self->ptr = (sbyte*)@new((uint)length + 1);
             self->capacity = length;
         }
-        memmove(gmp(self), text, (uint)length);
-        gmp(self)[length] = 0;
+        memmove(_Myptr(self), text, (uint)length);
+        _Myptr(self)[length] = 0;
         self->size = length;
     }
 
@@ -203,7 +203,7 @@ internal partial class Module1
     /// <summary>
     /// The text of the std::string at an address kept as an int.
     /// </summary>
-    internal static unsafe sbyte* fhy(int address) => gmp((std.af*)(RuntimeBlock() + address));
+    internal static unsafe sbyte* fhy(int address) => _Myptr((std.basic_string*)(RuntimeBlock() + address));
 
     /// <summary>
     /// iostream_category.
