@@ -670,27 +670,27 @@ internal partial class Module1
     /// Each of these one-line initialisers stores a single constant into a static field, and none
     /// of them reads any other state.
     /// </summary>
-    internal static void gjg() => biw = vc_attributes.YesNoMaybe.Yes;
+    internal static void InitializeSA_Yes() => SA_Yes = vc_attributes.YesNoMaybe.Yes;
 
-    internal static void gjh() => biu = vc_attributes.YesNoMaybe.No;
+    internal static void InitializeSA_No() => SA_No = vc_attributes.YesNoMaybe.No;
 
-    internal static void gji() => bis = vc_attributes.YesNoMaybe.Maybe;
+    internal static void InitializeSA_Maybe() => SA_Maybe = vc_attributes.YesNoMaybe.Maybe;
 
-    internal static void gjj() => biq = vc_attributes.AccessType.NoAccess;
+    internal static void InitializeSA_NoAccess() => SA_NoAccess = vc_attributes.AccessType.NoAccess;
 
-    internal static void gjk() => bio = vc_attributes.AccessType.Read;
+    internal static void InitializeSA_Read() => SA_Read = vc_attributes.AccessType.Read;
 
-    internal static void gjl() => bim = vc_attributes.AccessType.Write;
+    internal static void InitializeSA_Write() => SA_Write = vc_attributes.AccessType.Write;
 
-    internal static void gjm() => bik = vc_attributes.AccessType.ReadWrite;
+    internal static void InitializeSA_ReadWrite() => SA_ReadWrite = vc_attributes.AccessType.ReadWrite;
 
     /// <summary>
-    /// Runs kpa on the mutex in place and returns the same pointer, so the call can be chained
-    /// after a placement-style construction.
+    /// Runs _Mutex_ctor on the mutex in place and returns the same pointer, so the call can be
+    /// chained after a placement-style construction.
     /// </summary>
-    internal static unsafe std._Mutex* gjn(std._Mutex* self)
+    internal static unsafe std._Mutex* Construct(std._Mutex* self)
     {
-        kpa(self);
+        _Mutex_ctor(self);
         return self;
     }
 
@@ -730,7 +730,7 @@ internal partial class Module1
         return p;
     }
 
-    internal static unsafe char* gjr(char* _First1, char* _First2, uint _Count)
+    internal static unsafe char* move(char* _First1, char* _First2, uint _Count)
     {
         char* result = wmemmove(_First1, _First2, _Count);
         return result;
@@ -739,7 +739,7 @@ internal partial class Module1
     /// <summary>
     /// Copies one 16-bit char as a raw ushort.
     /// </summary>
-    internal static unsafe void gjs(char* _Left, char* _Right)
+    internal static unsafe void assign(char* _Left, char* _Right)
     {
         *(ushort*)_Left = *(ushort*)_Right;
     }
@@ -748,7 +748,7 @@ internal partial class Module1
     /// Returns the length of a null-terminated narrow string via strlen, so _First must be
     /// terminated.
     /// </summary>
-    internal static unsafe uint gjt(sbyte* _First)
+    internal static unsafe uint length(sbyte* _First)
     {
         uint result = strlen(_First);
         return result;
@@ -758,13 +758,13 @@ internal partial class Module1
     /// Byte-count move for narrow chars. Overlapping source and destination ranges are handled by
     /// memmove.
     /// </summary>
-    internal static unsafe sbyte* gju(sbyte* _First1, sbyte* _First2, uint _Count)
+    internal static unsafe sbyte* move(sbyte* _First1, sbyte* _First2, uint _Count)
     {
         sbyte* p = (sbyte*)memmove(_First1, _First2, _Count);
         return p;
     }
 
-    internal static unsafe void gjv(sbyte* _Left, sbyte* _Right)
+    internal static unsafe void assign(sbyte* _Left, sbyte* _Right)
     {
         *_Left = *_Right;
     }
@@ -773,7 +773,7 @@ internal partial class Module1
     /// Compares two narrow chars for equality by their int values.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gjw(sbyte* _Left, sbyte* _Right)
+    internal static unsafe bool eq(sbyte* _Left, sbyte* _Right)
     {
         int equal;
         if ((int)(*_Left) == (int)(*_Right))
@@ -788,20 +788,20 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Returns the stored value unless it equals fcq(). In that case it returns 1 when fcq() is 0
-    /// and 0 otherwise, so the result always differs from fcq().
+    /// Returns the stored value unless it equals eof(). In that case it returns 1 when eof() is 0
+    /// and 0 otherwise, so the result always differs from eof().
     /// </summary>
-    internal static unsafe int gjx(int* _Meta)
+    internal static unsafe int not_eof(int* _Meta)
     {
         int meta;
-        if (*_Meta != fcq())
+        if (*_Meta != eof())
         {
             meta = *_Meta;
         }
         else
         {
             int fallback;
-            if (fcq() == 0)
+            if (eof() == 0)
             {
                 fallback = 1;
             }
@@ -818,7 +818,7 @@ internal partial class Module1
     /// <summary>
     /// Clears both int fields of the proxy, at offsets 0 and 4, and returns it for chaining.
     /// </summary>
-    internal static unsafe std._Container_proxy* gjy(std._Container_proxy* self)
+    internal static unsafe std._Container_proxy* Construct(std._Container_proxy* self)
     {
         *(int*)self = 0;
         *unchecked((int*)(checked((nint)self + 4))) = 0;
@@ -828,20 +828,20 @@ internal partial class Module1
     /// <summary>
     /// Zeroes only the first int of the container base.
     /// </summary>
-    internal static unsafe std._Container_base12* fcr(std._Container_base12* self)
+    internal static unsafe std._Container_base12* Construct(std._Container_base12* self)
     {
         *(int*)self = 0;
         return self;
     }
 
-    internal static unsafe void gjz(std._Container_base12* self) => gkb(self);
+    internal static unsafe void Destroy(std._Container_base12* self) => _Orphan_all(self);
 
     /// <summary>
     /// Assigns a locale id lazily, the first time it is read. The zero check is done once outside
     /// the lock as a fast path and again inside it, so two threads racing on an unassigned id
-    /// cannot both increment din and end up with different ids.
+    /// cannot both increment _Id_cnt and end up with different ids.
     /// </summary>
-    internal static unsafe uint gkl(std.locale.id* self)
+    internal static unsafe uint op_Implicit(std.locale.id* self)
     {
         if ((int)(*(int*)self) == 0)
         {
@@ -859,21 +859,21 @@ internal partial class Module1
                 }
                 finally
                 {
-                    qgs(lockId);
+                    _Lockit_ctor(lockId);
                     lockTaken = true;
                 }
                 if ((int)(*(int*)self) == 0)
                 {
-                    // din is the shared counter of ids handed out. It starts being read as 1 on
+                    // _Id_cnt is the shared counter of ids handed out. It starts being read as 1 on
                     // first use, so 0 stays reserved to mean "not yet assigned".
-                    din = din + 1;
-                    *(int*)self = din;
+                    _Id_cnt = _Id_cnt + 1;
+                    *(int*)self = _Id_cnt;
                 }
             }
             finally
             {
                 if (lockTaken)
-                    qgr(lockId);
+                    _Lockit_dtor(lockId);
             }
         }
         // After the block, the id is nonzero if the assignment ran, and the stored int is returned
@@ -882,7 +882,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void gkm(std.locale.facet* self) => lod(self);
+    internal static unsafe void gkm(std.locale.facet* self) => _Decref(self);
 
     /// <summary>
     /// Debug-heap allocation overload. The tag, file and line are passed straight through to the
@@ -901,19 +901,20 @@ internal partial class Module1
     internal static unsafe void delete(void* _Ptr, std._DebugHeapTag_t* tag, sbyte* file, int line) => delete(_Ptr);
 
     /// <summary>
-    /// Stores lot() as the locale's implementation pointer, then calls feh on the facet from log().
+    /// Stores _Init() as the locale's implementation pointer, then calls _Incref on the facet from
+    /// _Getgloballocale().
     /// </summary>
-    internal static unsafe std.locale* feo(std.locale* self)
+    internal static unsafe std.locale* Construct(std.locale* self)
     {
-        *(int*)self = lot();
-        feh((std.locale.facet*)log());
+        *(int*)self = _Init();
+        _Incref((std.locale.facet*)_Getgloballocale());
         return self;
     }
 
     /// <summary>
     /// Reads a string from offset 24 of the object that the locale's first field points to.
     /// </summary>
-    internal static unsafe sbyte* gko(std.locale* self)
+    internal static unsafe sbyte* c_str(std.locale* self)
     {
         sbyte* result = fhy(*(int*)self + 24);
         return result;
@@ -923,7 +924,7 @@ internal partial class Module1
     /// Lays out the error_code as a value at offset 0 and a category pointer at offset 4. The
     /// pointer is stored as an int, which assumes 32-bit pointers.
     /// </summary>
-    internal static unsafe std.error_code* gkv(std.error_code* self, int _Val, std.error_category* _Cat)
+    internal static unsafe std.error_code* Construct(std.error_code* self, int _Val, std.error_category* _Cat)
     {
         *(int*)self = _Val;
         *unchecked((int*)(checked((nint)self + 4))) = (int)_Cat;
@@ -931,11 +932,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Builds an error code from an io_errc value, using the category that mqk() returns.
+    /// Builds an error code from an io_errc value, using the category that iostream_category()
+    /// returns.
     /// </summary>
-    internal static unsafe std.error_code* gkw(std.error_code* self, std.io_errc.io_errc _Errno)
+    internal static unsafe std.error_code* Construct(std.error_code* self, std.io_errc.io_errc _Errno)
     {
-        gkv(self, (int)_Errno, mqk());
+        Construct(self, (int)_Errno, iostream_category());
         std.error_code* result = self;
         return result;
     }
@@ -947,23 +949,23 @@ internal partial class Module1
     /// <summary>
     /// Forwards to the three-argument overload with reraise set to false.
     /// </summary>
-    internal static unsafe void gky(std.ios_base* self, int _State) => gky(self, _State, false);
+    internal static unsafe void clear(std.ios_base* self, int _State) => clear(self, _State, false);
 
     /// <summary>
     /// The stream state bits are at offset 12. A value of 0 means good.
     /// </summary>
-    internal static unsafe int glf(std.ios_base* self)
+    internal static unsafe int rdstate(std.ios_base* self)
     {
         int result = *unchecked((int*)(checked((nint)self + 12)));
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool glg(std.ios_base* self)
+    internal static unsafe bool good(std.ios_base* self)
     {
         // Good only when no state bit at all is set.
         int isGood;
-        if (glf(self) == 0)
+        if (rdstate(self) == 0)
         {
             isGood = 1;
         }
@@ -975,12 +977,12 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool glh(std.ios_base* self)
+    internal static unsafe bool fail(std.ios_base* self)
     {
         int isFailed;
         // Mask 6 tests two state bits together. Any set bit outside that mask leaves this check
         // false.
-        if ((glf(self) & 6) != 0)
+        if ((rdstate(self) & 6) != 0)
         {
             isFailed = 1;
         }
@@ -994,7 +996,7 @@ internal partial class Module1
     /// <summary>
     /// Reads the int field at offset 20.
     /// </summary>
-    internal static unsafe int gli(std.ios_base* self)
+    internal static unsafe int flags(std.ios_base* self)
     {
         int result = *unchecked((int*)(checked((nint)self + 20)));
         return result;
@@ -1003,7 +1005,7 @@ internal partial class Module1
     /// <summary>
     /// The width is a 64-bit value at offset 32.
     /// </summary>
-    internal static unsafe long glj(std.ios_base* self)
+    internal static unsafe long width(std.ios_base* self)
     {
         long result = *unchecked((long*)(checked((nint)self + 32)));
         return result;
@@ -1012,7 +1014,7 @@ internal partial class Module1
     /// <summary>
     /// Swaps in a new width and returns the previous one, so the caller can restore it later.
     /// </summary>
-    internal static unsafe long glj(std.ios_base* self, long _Newwidth)
+    internal static unsafe long width(std.ios_base* self, long _Newwidth)
     {
         long result;
         long oldWidth = *unchecked((long*)(checked((nint)self + 32)));
@@ -1027,7 +1029,7 @@ internal partial class Module1
     internal static unsafe void gln(std.gh* self)
     {
         gly((std.gh*)(checked((nint)self + 80)));
-        fia((std.ch*)(checked((nint)self + 80)));
+        fia((std.basic_ios*)(checked((nint)self + 80)));
     }
 
     internal static unsafe sbyte* c_str(std.basic_string* self)
@@ -1048,7 +1050,7 @@ internal partial class Module1
     /// <summary>
     /// Zeroes the int at offset 0 and the byte at offset 4.
     /// </summary>
-    internal static unsafe std.cf* fhv(std.cf* self)
+    internal static unsafe std._Yarn* Construct(std._Yarn* self)
     {
         *(int*)self = 0;
         *unchecked((sbyte*)(checked((nint)self + 4))) = 0;
@@ -1059,20 +1061,20 @@ internal partial class Module1
     /// A zero _State is a no-op. Otherwise the new bits are ORed into the current state, so bits
     /// that are already set are never cleared here.
     /// </summary>
-    internal static unsafe void glt(std.ch* self, int _State, [MarshalAs(UnmanagedType.U1)] bool _Reraise)
+    internal static unsafe void setstate(std.basic_ios* self, int _State, [MarshalAs(UnmanagedType.U1)] bool _Reraise)
     {
         if (_State != 0)
         {
-            gmv(self, glf((std.ios_base*)self) | _State, _Reraise);
+            clear(self, rdstate((std.ios_base*)self) | _State, _Reraise);
         }
     }
 
     /// <summary>
     /// Returns the pointer stored at offset 56.
     /// </summary>
-    internal static unsafe std.ci* glu(std.ch* self)
+    internal static unsafe std.basic_streambuf* rdbuf(std.basic_ios* self)
     {
-        std.ci* result = *unchecked((std.ci**)(checked((nint)self + 56)));
+        std.basic_streambuf* result = *unchecked((std.basic_streambuf**)(checked((nint)self + 56)));
         return result;
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the parts of the C++ standard library that the C++/CLI program was linked with:
-// std::string (basic_string), the stream state (ios_base, basic_ios), the locale and its facets, error
-// codes, the runtime's locks, and the vc_attributes enums. Each type keeps the layout that
+// std::string (basic_string), the stream state (ios_base, basic_ios), the locale and its facets,
+// error codes, the runtime's locks, and the vc_attributes enums. Each type keeps the layout that
 // Module1 reads at fixed offsets (32-bit pointers, so an address kept in an int is an offset into
 // this runtime's own block, runtimeBlock), and each member does the work of what it replaces.
 using System.Runtime.InteropServices;
@@ -40,12 +40,12 @@ namespace std
     /// The mutex keeps the handle of the object that Monitor locks.
     /// </summary>
     internal struct _Mutex { public System.IntPtr handle; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct cf { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct _Yarn { }
     /// <summary>
     /// basic_ios: the ios_base part first (state at 12, exceptions at 16), its stream buffer at 56.
     /// </summary>
-    [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct ch { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ci { }
+    [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct basic_ios { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct basic_streambuf { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct error_category { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct error_code { }
     [StructLayout(LayoutKind.Sequential, Size = 144)] internal struct gh { }
@@ -61,7 +61,7 @@ namespace std
         [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct facet { }
 
         /// <summary>
-        /// 0 until gkl hands out an id.
+        /// 0 until op_Implicit hands out an id.
         /// </summary>
         [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct id { }
     }
@@ -69,13 +69,13 @@ namespace std
 
 internal partial class Module1
 {
-    internal static vc_attributes.YesNoMaybe biw, biu, bis;
-    internal static vc_attributes.AccessType biq, bio, bim, bik;
+    internal static vc_attributes.YesNoMaybe SA_Yes, SA_No, SA_Maybe;
+    internal static vc_attributes.AccessType SA_NoAccess, SA_Read, SA_Write, SA_ReadWrite;
     internal static double bii, big;
     /// <summary>
     /// The count of locale ids handed out.
     /// </summary>
-    internal static int din;
+    internal static int _Id_cnt;
 
     static readonly object[] runtimeLocks = { new object(), new object(), new object(), new object() };
     /// <summary>
@@ -152,20 +152,20 @@ internal partial class Module1
     /// <summary>
     /// char_traits&lt;char&gt;::eof.
     /// </summary>
-    internal static int fcq() => -1;
+    internal static int eof() => -1;
 
     /// <summary>
     /// The mutex's constructor.
     /// </summary>
-    internal static unsafe void kpa(std._Mutex* self)
+    internal static unsafe void _Mutex_ctor(std._Mutex* self)
     {
         self->handle = GCHandle.ToIntPtr(GCHandle.Alloc(new object()));
     }
 
     /// <summary>
-    /// The container base's destructor: it drops its proxy.
+    /// _Orphan_all, which the container base's destructor runs: it drops its proxy.
     /// </summary>
-    internal static unsafe void gkb(std._Container_base12* self)
+    internal static unsafe void _Orphan_all(std._Container_base12* self)
     {
         *(int*)self = 0;
     }
@@ -173,7 +173,7 @@ internal partial class Module1
     /// <summary>
     /// A facet's _Incref.
     /// </summary>
-    internal static unsafe void feh(std.locale.facet* self)
+    internal static unsafe void _Incref(std.locale.facet* self)
     {
         System.Threading.Interlocked.Increment(ref *(int*)((byte*)self + 4));
     }
@@ -181,7 +181,7 @@ internal partial class Module1
     /// <summary>
     /// A facet's _Decref.
     /// </summary>
-    internal static unsafe void lod(std.locale.facet* self)
+    internal static unsafe void _Decref(std.locale.facet* self)
     {
         System.Threading.Interlocked.Decrement(ref *(int*)((byte*)self + 4));
     }
@@ -189,7 +189,7 @@ internal partial class Module1
     /// <summary>
     /// The global locale's implementation, as the int that a locale keeps.
     /// </summary>
-    internal static unsafe int lot()
+    internal static unsafe int _Init()
     {
         RuntimeBlock();
         return 8;
@@ -198,7 +198,7 @@ internal partial class Module1
     /// <summary>
     /// The global locale's implementation, as a facet.
     /// </summary>
-    internal static unsafe std.locale.facet* log() => (std.locale.facet*)(RuntimeBlock() + 8);
+    internal static unsafe std.locale.facet* _Getgloballocale() => (std.locale.facet*)(RuntimeBlock() + 8);
 
     /// <summary>
     /// The text of the std::string at an address kept as an int.
@@ -208,20 +208,20 @@ internal partial class Module1
     /// <summary>
     /// iostream_category.
     /// </summary>
-    internal static unsafe std.error_category* mqk() => (std.error_category*)(RuntimeBlock() + 64);
+    internal static unsafe std.error_category* iostream_category() => (std.error_category*)(RuntimeBlock() + 64);
 
     /// <summary>
     /// basic_ios::clear: with no stream buffer the bad bit (4) is set too.
     /// </summary>
-    internal static unsafe void gmv(std.ch* self, int state, bool reraise)
+    internal static unsafe void clear(std.basic_ios* self, int state, bool reraise)
     {
-        gky((std.ios_base*)self, glu(self) == null ? state | 4 : state, reraise);
+        clear((std.ios_base*)self, rdbuf(self) == null ? state | 4 : state, reraise);
     }
 
     /// <summary>
     /// ios_base::clear: sets the state and throws where it meets the exceptions mask.
     /// </summary>
-    internal static unsafe void gky(std.ios_base* self, int state, bool reraise)
+    internal static unsafe void clear(std.ios_base* self, int state, bool reraise)
     {
         *(int*)((byte*)self + 12) = state;
         if ((state & *(int*)((byte*)self + 16)) != 0)
@@ -241,7 +241,7 @@ internal partial class Module1
     /// <summary>
     /// ios_base's destructor: state, exceptions and width go back to zero.
     /// </summary>
-    internal static unsafe void fia(std.ch* self)
+    internal static unsafe void fia(std.basic_ios* self)
     {
         *(int*)((byte*)self + 12) = 0;
         *(int*)((byte*)self + 16) = 0;
@@ -251,7 +251,7 @@ internal partial class Module1
     /// <summary>
     /// Takes the runtime's lock with this id.
     /// </summary>
-    internal static void qgs(int lockId)
+    internal static void _Lockit_ctor(int lockId)
     {
         System.Threading.Monitor.Enter(runtimeLocks[lockId]);
     }
@@ -259,7 +259,7 @@ internal partial class Module1
     /// <summary>
     /// Releases the runtime's lock with this id.
     /// </summary>
-    internal static void qgr(int lockId)
+    internal static void _Lockit_dtor(int lockId)
     {
         System.Threading.Monitor.Exit(runtimeLocks[lockId]);
     }
