@@ -11,7 +11,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int* GetLengthTIGs(ConvertChar* self, string symbol, [MarshalAs(UnmanagedType.U1)] bool shortZero)
     {
-        bool enabled = true;
         // Thirty-two bytes gives eight int slots. The longest pattern written here uses six
         // elements, so at least two trailing slots are always available for zero terminators on
         // the branches that clear up to the last slot.
@@ -31,7 +30,7 @@ internal partial class Module1
         }
         // The short form of zero is a single dash. It reuses the same slot layout, with every slot
         // after the first cleared.
-        if (shortZero == enabled && symbol == "0")
+        if (shortZero && symbol == "0")
         {
             *codes = 3;
             *(int*)unchecked((nint)codes + checked((nint)4)) = 0;
@@ -662,8 +661,7 @@ internal partial class Module1
         // Each comparison above is independent, with no else chain, so every branch is tested.
         // Because every listed symbol string appears in only one branch, at most one branch writes
         // the buffer.
-        int* result = codes;
-        return result;
+        return codes;
     }
 
     /// <summary>
@@ -708,8 +706,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* @new(uint size, void* _Where)
     {
-        void* p = _Where;
-        return p;
+        return _Where;
     }
 
     /// <summary>
@@ -726,14 +723,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe char* wmemmove(char* _S1, char* _S2, uint _N)
     {
-        char* p = (char*)memmove(_S1, _S2, _N * 2u);
-        return p;
+        return (char*)memmove(_S1, _S2, _N * 2u);
     }
 
     internal static unsafe char* move(char* _First1, char* _First2, uint _Count)
     {
-        char* result = wmemmove(_First1, _First2, _Count);
-        return result;
+        return wmemmove(_First1, _First2, _Count);
     }
 
     /// <summary>
@@ -750,8 +745,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint length(sbyte* _First)
     {
-        uint result = strlen(_First);
-        return result;
+        return strlen(_First);
     }
 
     /// <summary>
@@ -760,8 +754,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe sbyte* move(sbyte* _First1, sbyte* _First2, uint _Count)
     {
-        sbyte* p = (sbyte*)memmove(_First1, _First2, _Count);
-        return p;
+        return (sbyte*)memmove(_First1, _First2, _Count);
     }
 
     internal static unsafe void assign(sbyte* _Left, sbyte* _Right)
@@ -775,16 +768,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool eq(sbyte* _Left, sbyte* _Right)
     {
-        int equal;
-        if ((int)(*_Left) == (int)(*_Right))
-        {
-            equal = 1;
-        }
-        else
-        {
-            equal = 0;
-        }
-        return equal != 0;
+        return *_Left == *_Right;
     }
 
     /// <summary>
@@ -793,26 +777,21 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int not_eof(int* _Meta)
     {
-        int meta;
         if (*_Meta != eof())
         {
-            meta = *_Meta;
+            return *_Meta;
         }
         else
         {
-            int fallback;
             if (eof() == 0)
             {
-                fallback = 1;
+                return 1;
             }
             else
             {
-                fallback = 0;
+                return 0;
             }
-            meta = fallback;
         }
-        int result = meta;
-        return result;
     }
 
     /// <summary>
@@ -821,7 +800,7 @@ internal partial class Module1
     internal static unsafe std._Container_proxy* Construct(std._Container_proxy* self)
     {
         *(int*)self = 0;
-        *unchecked((int*)(checked((nint)self + 4))) = 0;
+        *(int*)((byte*)self + 4) = 0;
         return self;
     }
 
@@ -878,8 +857,7 @@ internal partial class Module1
         }
         // After the block, the id is nonzero if the assignment ran, and the stored int is returned
         // as unsigned.
-        uint result = (uint)(*(int*)self);
-        return result;
+        return (uint)*(int*)self;
     }
 
     internal static unsafe void gkm(std.locale.facet* self) => _Decref(self);
@@ -890,8 +868,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* gkn(uint _Size, std._DebugHeapTag_t* _Tag, sbyte* _File, int _Line)
     {
-        void* p = @new(_Size, _Tag, _File, _Line);
-        return p;
+        return @new(_Size, _Tag, _File, _Line);
     }
 
     /// <summary>
@@ -916,8 +893,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe sbyte* c_str(std.locale* self)
     {
-        sbyte* result = fhy(*(int*)self + 24);
-        return result;
+        return fhy(*(int*)self + 24);
     }
 
     /// <summary>
@@ -927,7 +903,7 @@ internal partial class Module1
     internal static unsafe std.error_code* Construct(std.error_code* self, int _Val, std.error_category* _Cat)
     {
         *(int*)self = _Val;
-        *unchecked((int*)(checked((nint)self + 4))) = (int)_Cat;
+        *(int*)((byte*)self + 4) = (int)_Cat;
         return self;
     }
 
@@ -938,8 +914,7 @@ internal partial class Module1
     internal static unsafe std.error_code* Construct(std.error_code* self, std.io_errc.io_errc _Errno)
     {
         Construct(self, (int)_Errno, iostream_category());
-        std.error_code* result = self;
-        return result;
+        return self;
     }
 
     internal static unsafe void gkx(std.system_error* self)
@@ -956,41 +931,22 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int rdstate(std.ios_base* self)
     {
-        int result = *unchecked((int*)(checked((nint)self + 12)));
-        return result;
+        return *(int*)((byte*)self + 12);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool good(std.ios_base* self)
     {
         // Good only when no state bit at all is set.
-        int isGood;
-        if (rdstate(self) == 0)
-        {
-            isGood = 1;
-        }
-        else
-        {
-            isGood = 0;
-        }
-        return isGood != 0;
+        return rdstate(self) == 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool fail(std.ios_base* self)
     {
-        int isFailed;
         // Mask 6 tests two state bits together. Any set bit outside that mask leaves this check
         // false.
-        if ((rdstate(self) & 6) != 0)
-        {
-            isFailed = 1;
-        }
-        else
-        {
-            isFailed = 0;
-        }
-        return isFailed != 0;
+        return (rdstate(self) & 6) != 0;
     }
 
     /// <summary>
@@ -998,8 +954,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int flags(std.ios_base* self)
     {
-        int result = *unchecked((int*)(checked((nint)self + 20)));
-        return result;
+        return *(int*)((byte*)self + 20);
     }
 
     /// <summary>
@@ -1007,8 +962,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe long width(std.ios_base* self)
     {
-        long result = *unchecked((long*)(checked((nint)self + 32)));
-        return result;
+        return *(long*)((byte*)self + 32);
     }
 
     /// <summary>
@@ -1016,11 +970,9 @@ internal partial class Module1
     /// </summary>
     internal static unsafe long width(std.ios_base* self, long _Newwidth)
     {
-        long result;
-        long oldWidth = *unchecked((long*)(checked((nint)self + 32)));
-        *unchecked((long*)(checked((nint)self + 32))) = _Newwidth;
-        result = oldWidth;
-        return result;
+        long oldWidth = *(long*)((byte*)self + 32);
+        *(long*)((byte*)self + 32) = _Newwidth;
+        return oldWidth;
     }
 
     /// <summary>
@@ -1028,14 +980,13 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void gln(std.gh* self)
     {
-        gly((std.gh*)(checked((nint)self + 80)));
-        fia((std.basic_ios*)(checked((nint)self + 80)));
+        gly((std.gh*)((byte*)self + 80));
+        fia((std.basic_ios*)((byte*)self + 80));
     }
 
     internal static unsafe sbyte* c_str(std.basic_string* self)
     {
-        sbyte* result = _Myptr(self);
-        return result;
+        return _Myptr(self);
     }
 
     /// <summary>
@@ -1043,8 +994,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint size(std.basic_string* self)
     {
-        uint result = (uint)(*unchecked((int*)(checked((nint)self + 20))));
-        return result;
+        return (uint)*(int*)((byte*)self + 20);
     }
 
     /// <summary>
@@ -1053,7 +1003,7 @@ internal partial class Module1
     internal static unsafe std._Yarn* Construct(std._Yarn* self)
     {
         *(int*)self = 0;
-        *unchecked((sbyte*)(checked((nint)self + 4))) = 0;
+        *(sbyte*)((byte*)self + 4) = 0;
         return self;
     }
 
@@ -1074,7 +1024,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std.basic_streambuf* rdbuf(std.basic_ios* self)
     {
-        std.basic_streambuf* result = *unchecked((std.basic_streambuf**)(checked((nint)self + 56)));
-        return result;
+        return *(std.basic_streambuf**)((byte*)self + 56);
     }
 }
