@@ -52,8 +52,7 @@ unsafe internal class DrawingGraphics
     private Image GraphType1(Image imageFile, int trackBarValue)
     {
         int x0, y0;
-        Graphics graphics1 = null;
-        graphics1 = Graphics.FromImage(imageFile);
+        Graphics graphics1 = Graphics.FromImage(imageFile);
 
         x0 = 10;
         y0 = 120;
@@ -75,8 +74,7 @@ unsafe internal class DrawingGraphics
     private Image GraphType2(Image imageFile, int trackBarValue)
     {
         int x0, y0;
-        Graphics graphics1 = null;
-        graphics1 = Graphics.FromImage(imageFile);
+        Graphics graphics1 = Graphics.FromImage(imageFile);
 
         x0 = 10;
         y0 = 120;
@@ -96,8 +94,7 @@ unsafe internal class DrawingGraphics
     private Image GraphType3(Image imageFile, int trackBarValue)
     {
         int x0, y0;
-        Graphics graphics1 = null;
-        graphics1 = Graphics.FromImage(imageFile);
+        Graphics graphics1 = Graphics.FromImage(imageFile);
 
         x0 = 10;
         y0 = 120;
@@ -117,8 +114,7 @@ unsafe internal class DrawingGraphics
     private Image GraphTypeSin(Image imageFile, int trackBarValue)
     {
         int x0, y0;
-        Graphics graphics1 = null;
-        graphics1 = Graphics.FromImage(imageFile);
+        Graphics graphics1 = Graphics.FromImage(imageFile);
 
         x0 = 10;
         y0 = 120;
@@ -184,8 +180,7 @@ unsafe internal class DrawingGraphics
     public Image GraphVolume(Image imageFile, int volumeRise, int volumeDecline)
     {
         int x0, y0;
-        Graphics graphics1 = null;
-        graphics1 = Graphics.FromImage(imageFile);
+        Graphics graphics1 = Graphics.FromImage(imageFile);
 
         x0 = 10;
         y0 = 120;        

@@ -9,12 +9,10 @@ unsafe internal class GenerationText
     /// </summary>
     public string Generated(string preparationOriginalText, int number, string typeLength)
     {
-        string text = null;
+        string text = "";
 
         // Reseeds every call, so two calls within one clock tick yield the same text.
         Module1.srand((uint)Module1.time(0));
-
-        text = "";
 
         if (typeLength == "групп")
         {
@@ -23,7 +21,7 @@ unsafe internal class GenerationText
 
         for (int c = 0; c < number; c++)
         {
-            text += preparationOriginalText.Substring((int)(Module1.rand() % preparationOriginalText.Length), 1);
+            text += preparationOriginalText.Substring(Module1.rand() % preparationOriginalText.Length, 1);
         }
 
         return text;

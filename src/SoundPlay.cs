@@ -223,7 +223,7 @@ class SoundPlay
         }
 
         bool errorTimeIsUp = false;
-        string addedString = ""; ;
+        string addedString = "";
         if (checkInputLine1 == true)
         {
             bool onlyOneSymbol = false;

@@ -19,9 +19,7 @@ internal class TextFilter
 
     public string RemoveInvalidChars(string text)
     {
-        string result = null;
-        
-        result = "";
+        string result = "";
 
         for (int c = 0; c < text.Length; c++)
         {
@@ -38,9 +36,7 @@ internal class TextFilter
 
     public string RemoveDigits(string text)
     {
-        string result = null;
-
-        result = "";
+        string result = "";
 
         for (int c = 0; c < text.Length; c++)
         {
@@ -55,9 +51,7 @@ internal class TextFilter
 
     public string RemoveCapitalLetters(string text)
     {
-        string result = null;
-
-        result = "";
+        string result = "";
 
         for (int c = 0; c < text.Length ; c++)
         {
@@ -72,9 +66,7 @@ internal class TextFilter
 
     public string RemoveSpecialChars(string text)
     {
-        string result = null;
-
-        result = "";
+        string result = "";
 
         for (int c = 0; c < text.Length; c++)
         {
