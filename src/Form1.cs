@@ -193,7 +193,7 @@ unsafe internal partial class Form1 : Form
         textBoxPlayedText.Text = playedText;
         if (playedText != "")
         {
-            player = SoundPlay.PlayWave(buf, soundPlay.SetLengthSoundInSampleRate());
+            player = SoundPlay.PlayWave(buf, soundPlay.GetLengthSoundInSampleRate());
         }
     }
 

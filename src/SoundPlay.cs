@@ -492,7 +492,7 @@ class SoundPlay
         return textInputLine1.Replace('_', ' ');
     }
     long lengthSoundInSampleRate;
-    public long SetLengthSoundInSampleRate()
+    public long GetLengthSoundInSampleRate()
     {
         return lengthSoundInSampleRate;
     }

@@ -25,7 +25,7 @@ public unsafe class PlayTests
             string played = window.Play(1, "Е%Т");
             Assert.Equal(10, played.Length);
             Assert.All(played, c => Assert.Contains(c, "ЕТ"));
-            Assert.Equal(Units(played, 3) * window.Time, window.soundPlay.SetLengthSoundInSampleRate());
+            Assert.Equal(Units(played, 3) * window.Time, window.soundPlay.GetLengthSoundInSampleRate());
             Assert.NotEqual(130, Enumerable.Range(0, window.Time).Max(i => window.buf[i]));
         }
     }
@@ -36,7 +36,7 @@ public unsafe class PlayTests
         using (Window window = new Window())
         {
             Assert.Equal(" Е Т А", window.Play(2, " Е Т\r\nА%"));
-            Assert.Equal(Units("_Е_Т_А", 3) * window.Time, window.soundPlay.SetLengthSoundInSampleRate());
+            Assert.Equal(Units("_Е_Т_А", 3) * window.Time, window.soundPlay.GetLengthSoundInSampleRate());
             // A leading gap holds the midline: there is no sample before it.
             Assert.Equal(130, window.buf[0]);
         }
@@ -48,7 +48,7 @@ public unsafe class PlayTests
         using (Window window = new Window())
         {
             Assert.Equal("СОС", window.Play(3, "СОС"));
-            Assert.Equal(Units("СОС", 3) * window.Time, window.soundPlay.SetLengthSoundInSampleRate());
+            Assert.Equal(Units("СОС", 3) * window.Time, window.soundPlay.GetLengthSoundInSampleRate());
         }
     }
 
@@ -58,7 +58,7 @@ public unsafe class PlayTests
         using (Window window = new Window())
         {
             Assert.Equal("ЕЕЕЕЕЕЕЕЕЕ", window.Play(1, "Е", groups: true));
-            Assert.Equal((10 + 8 * 3 + 2 * 7) * window.Time, window.soundPlay.SetLengthSoundInSampleRate());
+            Assert.Equal((10 + 8 * 3 + 2 * 7) * window.Time, window.soundPlay.GetLengthSoundInSampleRate());
             Near((1 + 3) * window.Time * 1000 / 22050, window.timeSymbol[4] - window.timeSymbol[3]);
             Near((1 + 7) * window.Time * 1000 / 22050, window.timeSymbol[5] - window.timeSymbol[4]);
         }
@@ -72,7 +72,7 @@ public unsafe class PlayTests
             window.lengthSound.Value = 2;
             window.repetition.Value = 3;
             Assert.Equal("ТТ", window.Play(1, "Т"));
-            Assert.Equal(2 * (3 * 3 + 2 * 3 + 3) * window.Time, window.soundPlay.SetLengthSoundInSampleRate());
+            Assert.Equal(2 * (3 * 3 + 2 * 3 + 3) * window.Time, window.soundPlay.GetLengthSoundInSampleRate());
         }
     }
 
@@ -83,7 +83,7 @@ public unsafe class PlayTests
         {
             window.lengthSound.Value = 1;
             Assert.Equal("Е", window.Play(1, "Е", markStart: "Т", markEnd: "Т"));
-            Assert.Equal((3 + 3 + 1 + 3 + 3 + 3) * window.Time, window.soundPlay.SetLengthSoundInSampleRate());
+            Assert.Equal((3 + 3 + 1 + 3 + 3 + 3) * window.Time, window.soundPlay.GetLengthSoundInSampleRate());
             // The start marker's dash sounds at once; the text's dot starts after it and pause1.
             Near(6 * window.Time * 1000 / 22050, window.timeSymbol[0]);
             Assert.NotEqual(130, Enumerable.Range(0, window.Time).Max(i => window.buf[i]));
