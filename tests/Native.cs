@@ -17,7 +17,7 @@ public unsafe class NativeTests
     }
 
     [Fact]
-    public void GjeLengthIsTheElementsOfGjfWithOneUnitBetween()
+    public void LengthSymbolIsTheElementsOfLengthTIGsWithOneUnitBetween()
     {
         ConvertChar convertChar = new ConvertChar();
         foreach (bool shortZero in new[] { false, true })
@@ -41,7 +41,7 @@ public unsafe class NativeTests
     }
 
     [Fact]
-    public void GjdGivesTheSymbolOfEveryCodeThatGjeKnowsAndNothingElse()
+    public void GetSymbolGivesEveryCodeThatGetLengthSymbolKnowsAndNothingElse()
     {
         ConvertChar convertChar = new ConvertChar();
         for (int key = 0; key < 1200; key++)

@@ -85,7 +85,7 @@ public unsafe class WindowTests
     }
 
     [Fact]
-    public void KeyPlaySamplesOfOneSymbolSpanWhatGjeSays()
+    public void KeyPlaySamplesOfOneSymbolSpanWhatGetLengthSymbolSays()
     {
         int* descriptionSignal = (int*)Module1.@new(629 * 4);
         new FormationSingleOscillation().DescriptionSignalSin(descriptionSignal);
