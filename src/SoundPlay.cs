@@ -40,10 +40,10 @@ class SoundPlay
         {
             // GetLengthTIGs is read at seven slots, so it must return at least seven entries. A
             // zero entry adds no tone and no gap.
-            int* leaveTIGs = convertChar.GetLengthTIGs(symbol, shortZero);//set lenghtTIG
+            int* lengthTIGs = convertChar.GetLengthTIGs(symbol, shortZero);//set lenghtTIG
             for (int i = 0; i < 7; i++)//for symbol
             {
-                for (int j = begin; j < begin + time * leaveTIGs[i]; j++)
+                for (int j = begin; j < begin + time * lengthTIGs[i]; j++)
                 {
                 //состовляем звук тига
                     now += by;
@@ -54,7 +54,7 @@ class SoundPlay
                         now -= pi * 2;
                     }
                 //если звук в начале посимвольного проигрывания
-                    if ((100.0 * (j - begin) / (time * leaveTIGs[i])) < volumeRise)
+                    if ((100.0 * (j - begin) / (time * lengthTIGs[i])) < volumeRise)
                     {
                         // Ramp-up: the wave's distance from the 130 midline is scaled by how far j
                         // is into the element, relative to the volumeRise percent of its length.
@@ -62,18 +62,18 @@ class SoundPlay
                         // happens here.
                         buf[j] = (byte)((int)(130 + (double)((descriptionSignal[(int)(now * 100)]) - 130)
                             * (j - begin)
-                            / (volumeRise * (double)(time * leaveTIGs[i]) / 100)
+                            / (volumeRise * (double)(time * lengthTIGs[i]) / 100)
                             * volume / 100)
                             & 0xff);
                     }
                 //если звук в конце посимвольного проигрывания
-                    else if ((100.0 * (j - begin) / (time * leaveTIGs[i])) > (100 - volumeDecline))
+                    else if ((100.0 * (j - begin) / (time * lengthTIGs[i])) > (100 - volumeDecline))
                     {
                         // Ramp-down mirrors the rise and counts the samples left before the
                         // element ends, so the last sample of the element lands on the midline.
                         buf[j] = (byte)((int)(130 + (double)((descriptionSignal[(int)(now * 100)]) - 130)
-                            * (begin + time * leaveTIGs[i] - 1 - j)
-                            / (volumeDecline * (double)(time * leaveTIGs[i]) / 100)
+                            * (begin + time * lengthTIGs[i] - 1 - j)
+                            / (volumeDecline * (double)(time * lengthTIGs[i]) / 100)
                             * volume / 100)
                             & 0xff);
                     }
@@ -87,8 +87,8 @@ class SoundPlay
                 // begin moves locally past each element and its gap. The caller advances its own
                 // copy through BeginPlus, so GetLengthSymbol has to agree with the sum of these
                 // lengths.
-                begin += time * leaveTIGs[i];
-                if (leaveTIGs[i] > 0)
+                begin += time * lengthTIGs[i];
+                if (lengthTIGs[i] > 0)
                 {
                     // After each element, one time-unit gap is held at the previous sample level.
                     for (int j = begin; j < begin + time; j++)//потеря средней амплитуды
