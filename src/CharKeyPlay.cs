@@ -4,21 +4,20 @@ using System.Runtime.InteropServices;
 /// Native settings and playback state of key play. RefCharKeyPlay writes the settings before
 /// each string; player and soundPlay are GCHandles (gcroot), 0 when unset.
 /// </summary>
-[StructLayout(LayoutKind.Explicit, Size = 88)]
 unsafe internal struct CharKeyPlay
 {
-    [FieldOffset(0)] public nint player;
-    [FieldOffset(8)] public nint soundPlay;
-    [FieldOffset(16)] public bool shortZero;
-    [FieldOffset(20)] public int speed;
-    [FieldOffset(24)] public int pause1;
-    [FieldOffset(28)] public int pause2;
-    [FieldOffset(32)] public int volumeRise;
-    [FieldOffset(36)] public int volumeDecline;
-    [FieldOffset(40)] public double frequency;
-    [FieldOffset(48)] public double volume;
-    [FieldOffset(56)] public ConvertChar convertChar;
-    [FieldOffset(80)] public int* graph;
+    public nint player;
+    public nint soundPlay;
+    public bool shortZero;
+    public int speed;
+    public int pause1;
+    public int pause2;
+    public int volumeRise;
+    public int volumeDecline;
+    public double frequency;
+    public double volume;
+    public ConvertChar convertChar;
+    public int* graph;
 }
 
 internal partial class Module1
